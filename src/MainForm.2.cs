@@ -1,5 +1,3 @@
-using AxAcroPDFLib;
-
 using NLog;
 using NLog.Layouts;
 
@@ -225,22 +223,22 @@ namespace PowerStar
 
                 switch (i)
                 {
-                    case 0: SetButton(reg, ref checkBox1);
+                    case 0: TurnButtonOnOFF(ref checkBox1, reg);
                         // The displayed amps are cleared whether the bit is on or off.
                         Output1Amps = 0; 
                         break;
-                    case 1: SetButton(reg, ref checkBox2);
+                    case 1: TurnButtonOnOFF(ref checkBox2, reg);
                         Output2Amps = 0;
                         break;
-                    case 2: SetButton(reg, ref checkBox3);
+                    case 2: TurnButtonOnOFF(ref checkBox3, reg);
                         Output3Amps = 0;
                         break;
-                    case 3: SetButton(reg, ref checkBox4);
+                    case 3: TurnButtonOnOFF(ref checkBox4, reg);
                         Output4Amps = 0;
                         break;
-                    case 6: SetButton(reg, ref checkBox18); break;
+                    case 6: TurnButtonOnOFF(ref checkBox18, reg); break;
                     case 7:
-                        if (MPConfiguration == 1) SetButton(reg, ref checkBox32);
+                        if (MPConfiguration == 1) TurnButtonOnOFF(ref checkBox32, reg);
                         break;
                 }
             }
@@ -252,12 +250,12 @@ namespace PowerStar
 
                 switch (i)
                 {
-                    case 0: SetButton(reg, ref checkBox12); break;
-                    case 1: SetButton(reg, ref checkBox13); break;
-                    case 2: SetButton(reg, ref checkBox14); break;
-                    case 3: SetButton(reg, ref checkBox9); break;
-                    case 4: SetButton(reg, ref checkBox10); break;
-                    case 5: SetButton(reg, ref checkBox11); break;
+                    case 0: TurnButtonOnOFF(ref checkBox12, reg); break;
+                    case 1: TurnButtonOnOFF(ref checkBox13, reg); break;
+                    case 2: TurnButtonOnOFF(ref checkBox14, reg); break;
+                    case 3: TurnButtonOnOFF(ref checkBox9, reg); break;
+                    case 4: TurnButtonOnOFF(ref checkBox10, reg); break;
+                    case 5: TurnButtonOnOFF(ref checkBox11, reg); break;
                 }
             }
         }
@@ -439,7 +437,7 @@ namespace PowerStar
             // The device is sent the complement of each stored mask byte, so a bit set in the
             // saved mask is sent clear. For example, a saved mask of 0x05 goes out as 0xFA. Only
             // bytes 1 and 2 of the reply are read.
-            byte[] msg = Hardware.UsbCommand(CommandCode.GetFault, (byte)~FaultMasks[0], (byte)~FaultMasks[1]);
+            byte[] msg = Hardware.UsbCommand(CommandCode.GetFaultStatus, (byte)~FaultMasks[0], (byte)~FaultMasks[1]);
 
             // Parsing runs before the blink logic. It can switch outputs off, open message windows
             // and start the fatal handler, all within the same tick.
@@ -1051,7 +1049,7 @@ namespace PowerStar
                     ToggleButton(ref checkBox32);
                     // After the toggle the tag reads false, so bit 7 is cleared and the displayed
                     // MP current is reset to 0.
-                    SetClrEnable(bool.Parse(checkBox32.Tag.ToString()), 7);
+                    SetClrOutputEnable(bool.Parse(checkBox32.Tag.ToString()), 7);
                     MPDCAmps = 0D;
                     textBox43.Text = "0";
                 }

@@ -1,4 +1,3 @@
-using AxAcroPDFLib;
 using NLog;
 using System;
 using System.CodeDom;
@@ -9,7 +8,6 @@ using System.Linq.Expressions;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using static PowerStar.Logperf;
 using static PowerStar.PHControl;
 using static PowerStar.SupportFunction;
 using static PowerStar.Hardware;
@@ -112,7 +110,7 @@ namespace PowerStar
                 textBox29.ForeColor = Color.White;
 
                 // The fifth current display exists only in the dual-channel configuration.
-                if (MPConfiguration == (byte)MPConfig.DualChannel)
+                if (MPConfiguration == (byte)MPState.DC)
                 {
                     textBox43.BackColor = SystemColors.InactiveCaptionText;
                     textBox43.ForeColor = Color.White;
@@ -168,19 +166,19 @@ namespace PowerStar
             hScrollBar2.Enabled = false;
 
             // Only the extra output that matches MPConfiguration is reset.
-            if (MPConfiguration == (byte)MPConfig.DualChannel)
+            if (MPConfiguration == (byte)MPState.DC)
             {
                 TurnButtonOnOFF(ref checkBox32, false);
                 textBox43.Text = "0.0";
             }
-            else if (MPConfiguration == (byte)MPConfig.DualDew)
+            else if (MPConfiguration == (byte)MPState.DEW)
             {
                 TurnButtonOnOFF(ref checkBox29, false);
                 textBox16.Text = "0";
                 hScrollBar3.Enabled = false;
 
             }
-            else if (MPConfiguration == (byte)MPConfig.PwmAdjust)
+            else if (MPConfiguration == (byte)MPState.PWM)
             {
 
                 TurnButtonOnOFF(ref checkBox33, false);
@@ -368,7 +366,7 @@ namespace PowerStar
                 if (ConfDisablePermanentFocus)
                 {
                     // normal disconnect 
-                    returnArray = UsbCommand(CommandCode.SetTempCoefEnable, 0);
+                    returnArray = UsbCommand(CommandCode.SetTempCoeffEnable, 0);
                     PassErrorCheck("SetTempCoefEnable - ", returnArray[errorbyteIndex], 0);
                     Logger.Info("SetTempCoefEnable -    ConfTempCompensation {0}", returnArray[errorbyteIndex]);
                     // focus window
@@ -437,7 +435,7 @@ namespace PowerStar
             // hides all three.
             switch (MPconfig)
             {
-                case (byte)MPConfig.DualChannel:
+                case (byte)MPState.DC:
                     {
                         MPDCElementOnOff(true);
                         MPPWMElementOnOff(false);
@@ -445,14 +443,14 @@ namespace PowerStar
                         
                         break;
                     }
-                case (byte)MPConfig.PwmAdjust:
+                case (byte)MPState.PWM:
                     {
                         MPDCElementOnOff(false);
                         MPPWMElementOnOff(true);
                         MPDEWElementOnOff(false);
                         break;
                     }
-                case (byte)MPConfig.DualDew:
+                case (byte)MPState.DEW:
                     {
                         MPDCElementOnOff(false);
                         MPPWMElementOnOff(false);
@@ -598,7 +596,7 @@ namespace PowerStar
             }
             ToggleButton(ref checkBox32);
             // The tag is read after ToggleButton, so the enable bit follows the new state.
-            SetClrEnable(bool.Parse(checkBox32.Tag.ToString()), (int)PowerBits.DC4TECEnableBit);
+            SetClrOutputEnable(bool.Parse(checkBox32.Tag.ToString()), (byte)OutputChannelBitNumber.MP);
 
             // The current reading is reset on every toggle, whichever way it goes.
             PHControl.MPDCAmps = 0;
@@ -904,7 +902,7 @@ namespace PowerStar
         {
             //temporary command, value not saved in config to allow temperature steping
             // to use old temp comp the config has to be changed using setup form(#)
-            byte[] returnArray = UsbCommand(CommandCode.SetTempCoefEnable, (ConfTempCompensation == true) ? (byte)(0x01 + ConfTempCompensationSensor) : (byte)0x00);
+            byte[] returnArray = UsbCommand(CommandCode.SetTempCoeffEnable, (ConfTempCompensation == true) ? (byte)(0x01 + ConfTempCompensationSensor) : (byte)0x00);
             PassErrorCheck("SetTempCoefEnable - ", returnArray[errorbyteIndex], 0);
             Logger.Info("SetTempCoefEnable -    ConfTempCompensation {0}", returnArray[errorbyteIndex]);
 

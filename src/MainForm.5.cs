@@ -6,12 +6,8 @@ using System.Security.Policy;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using PowerStar.Controls;
 using PowerStar.Properties;
 
-using ppar = PowerStar.Properties.Settings;
-
-using CP = PowerStar.ControlPanel;
 using NLog;
 
 namespace PowerStar
@@ -35,6 +31,11 @@ namespace PowerStar
         public enum FAbit : byte { Mask = 1, Msg = 1 << 1, CloseP = 1 << 2, ClosePAll = 1 << 3 }
         public enum limitType : byte { volts, amps, percent }
         public enum BeepAtt : int { None = 0, Slow = 60, Fast = 10 }
+        /// <summary>
+        /// Bit positions in fault mask byte 0 (software faults) and byte 1 (H1 faults).
+        /// </summary>
+        public enum FaultSoftwareBits : byte { wdActiveBit = 1, dbusMessagesBit = 3, wdFaultBit = 4, clockFaultBit = 5, recoveryFaultBit = 6, buttonFaultBit = 7 }
+        public enum FaultH1Bits : byte { h1ActiveFaultBit = 0, h1MosFaultBit, h1DE1FaultBit, h1DE2AOpenFaultBit, h1DE2BOpenFaultBit, h1DE2ALowFaultBit, h1DE2BLowFaultBit }
         public static string ascomconnected = "ASCOM Driver Connected";
         public static string ascomdisconnected = "ASCOM Driver Disconnected";
         public static string ascomcomerror = "ASCOM Driver Communication Error";

@@ -66,6 +66,7 @@ namespace PowerStar
 			this.ConfMaxStep = (uint)array[1] << 16;
 			array = Hardware.UsbCommand(PHControl.CommandCode.GetPositionLow, 1);
 			this.ConfMaxStep += array[1] + ((uint)array[2] << 8);
+			PHControl.maxPos = (int)this.ConfMaxStep;
 		}
 
 		/// <summary>
@@ -502,8 +503,7 @@ namespace PowerStar
 		};
 
 		/// <summary>
-		/// An array of class references: all eight entries are null until filled, and
-		/// TestFocuserConfig dereferences them.
+		/// Eight motor profiles, filled from settings by ConfigMotorSelection.
 		/// </summary>
 		public MainForm.MotorConfig[] MConfigs = new MainForm.MotorConfig[8];
 
@@ -1348,137 +1348,5 @@ namespace PowerStar
 		private Label label96;
 
 		private PictureBox pictureBox1;
-
-		/// <summary>
-		/// One graph sample: a timestamp split into year, month, day, hour, minute and second
-		/// fields, followed by the power, environment, output-state, motor-current, variable, USB
-		/// and focuser readings.
-		/// </summary>
-		public class dataGraphPoint
-		{
-			/// <summary>
-			/// Arguments map to fields strictly by position. Many parameters share the type double,
-			/// so swapping two of them still compiles but stores the wrong readings.
-			/// </summary>
-			public dataGraphPoint(int gyear, int gmonth, int gday, int ghour, int gminute, int gsec, double temperature, double amps, double watts, double volts, double state0, double state1, double state2, double state3, double state4, double state5, double state6, double state7, double state8, double state9, double state10, double state11, double state12, double state13, double state14, double state15, double motorCurrent1, double motorCurrent2, double motorCurrent3, double motorCurrent4, double variable, double usb1, double focuser)
-			{
-				this.År = gyear;
-				this.Leden = gmonth;
-				this.Dag = gday;
-				this.Timme = ghour;
-				this.Min = gminute;
-				this.Sek = gsec;
-				this.Temperatur = temperature;
-				this.Amp = amps;
-				this.wAtt = watts;
-				this.Spänning = volts;
-				this.vState = state0;
-				this.vState1 = state1;
-				this.vState2 = state2;
-				this.vState3 = state3;
-				this.vState4 = state4;
-				this.vState5 = state5;
-				this.vState6 = state6;
-				this.vState7 = state7;
-				this.vState8 = state8;
-				this.vState9 = state9;
-				this.vState10 = state10;
-				this.vState11 = state11;
-				this.vState12 = state12;
-				this.vState13 = state13;
-				this.vState14 = state14;
-				this.vState15 = state15;
-				this.Mc1 = motorCurrent1;
-				this.Mc2 = motorCurrent2;
-				this.Mc3 = motorCurrent3;
-				this.Mc4 = motorCurrent4;
-				this.Vv = variable;
-				this.Uu1 = usb1;
-				this.Focuserm = focuser;
-			}
-
-			public int År;
-
-			public int Leden;
-
-			public int Dag;
-
-			public int Timme;
-
-			public int Min;
-
-			public int Sek;
-
-			public double Temperatur;
-
-			public double Amp;
-
-			public double wAtt;
-
-			public double Spänning;
-
-			public double vState;
-
-			public double vState1;
-
-			public double vState2;
-
-			public double vState3;
-
-			public double vState4;
-
-			public double vState5;
-
-			public double vState6;
-
-			public double vState7;
-
-			public double vState8;
-
-			public double vState9;
-
-			public double vState10;
-
-			public double vState11;
-
-			public double vState12;
-
-			public double vState13;
-
-			public double vState14;
-
-			public double vState15;
-
-			public double Mc1;
-
-			public double Mc2;
-
-			public double Mc3;
-
-			public double Mc4;
-
-			public double Vv;
-
-			public double Uu1;
-
-			public double Focuserm;
-		}
-
-		/// <summary>
-		/// One saved focuser motor profile. TestFocuserConfig compares type, idle, drive and step
-		/// against the controller. Step holds the controller's tenths value divided by ten.
-		/// </summary>
-		public class MotorConfig
-		{
-			public string name;
-
-			public byte type;
-
-			public byte idle;
-
-			public byte drive;
-
-			public decimal step;
-		}
 	}
 }

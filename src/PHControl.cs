@@ -121,6 +121,7 @@ namespace PowerStar {
 
             SetMotorLock = 0x72,
             GetMotorLock = 0x73,
+            GetMotorFileSignature = 0x75,
 
             SetPortEnables = 0x80,
             GetPortEnables = 0x81,
@@ -137,6 +138,7 @@ namespace PowerStar {
             SetConfiguration = 0xC2,
             GetConfiguration = 0xC3,
             GetFaultStatus = 0xD1,
+            SetFaultMasks = 0xD2,
             SetCalibration = 0xE0,
             ResetCommand = 0xEE,
             Get2ndLevelFaultStatus = 0xD3,
