@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace PowerStar
+{
+    public partial class DocReader : Form
+    {
+        public DocReader()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace PowerStar
+{
+    public partial class Setup : Form
+    {
+        public Setup()
+        {
+            InitializeComponent();
+        }
+    }
+}
