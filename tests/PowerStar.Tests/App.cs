@@ -49,8 +49,11 @@ namespace PowerStar.Tests
                 int i = kv.IndexOf('=');
                 config.AppSettings.Settings.Add(kv.Substring(0, i), kv.Substring(i + 1));
             }
-            config.Save(ConfigurationSaveMode.Modified);
+            config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
+            // Mono's RefreshSection keeps the cached file that ConfigurationManager.AppSettings reads.
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            system?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(system, null);
         }
 
         public static string Setting(string key)
