@@ -12,8 +12,6 @@ namespace PowerStar
 {
     public partial class MainForm : Form
     {
-        private int graphSeconds;
-
         public string out1 { get { return nameout1.Text; } set { nameout1.Text = value; } }
         public string out2 { get { return nameout2.Text; } set { nameout2.Text = value; } }
         public string out3 { get { return nameout3.Text; } set { nameout3.Text = value; } }
@@ -153,7 +151,6 @@ namespace PowerStar
         {
             if (connectState) return;
 
-            USBLock = false;
             myPH.Connected = true;
             if (!Hardware.Connected)
             {
@@ -272,14 +269,14 @@ namespace PowerStar
             textBox32.Text = double.IsNaN(dp) ? "--" : dp.ToString("F1");
             UpTime.Text = (now - startTime).ToString(@"d\.hh\:mm\:ss");
 
-            dataGraphPointAr[fillIndex] = new dataGraphPoint { InputV = volts, InputA = amps, MotorTemp = motor, ExternTemp = ext, Humidity = rh, DewPt = dp, DateTime = now };
+            int sample = fillIndex;
+            dataGraphPointAr[sample] = new dataGraphPoint { InputV = volts, InputA = amps, MotorTemp = motor, ExternTemp = ext, Humidity = rh, DewPt = dp, DateTime = now };
             fillIndex = (fillIndex + 1) % dataGraphPointAr.Length;
 
-            // One graph point every GDisplayInterval / GDisplayPoints seconds; ShowData runs every
-            // UpdateTimer seconds. GSvRdIndx = 0 restarts the graph at once.
-            graphSeconds += UpdateTimer;
-            if (GSvRdIndx != 0 && graphSeconds < (double)GDisplayInterval / GDisplayPoints) return;
-            graphSeconds = 0;
+            // One graph point every GDisplayInterval / GDisplayPoints seconds after the sample at
+            // readIndex, the last one plotted. GSvRdIndx = 0 restarts the graph at once.
+            if (GSvRdIndx != 0 && (now - dataGraphPointAr[readIndex].DateTime).TotalSeconds < (double)GDisplayInterval / GDisplayPoints) return;
+            readIndex = sample;
             double x = GSvRdIndx * IncrementStep;
             if (GSvRdIndx == 0 || x > PowerChart.ChartAreas[0].AxisX.Maximum)
             {

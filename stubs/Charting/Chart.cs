@@ -10,8 +10,8 @@ using System.Linq;
 namespace System.Windows.Forms.DataVisualization.Charting
 {
     public enum ChartDashStyle { NotSet, Dash, DashDot, DashDotDot, Dot, Solid }
-    public enum DateTimeIntervalType { Auto, Number, Years, Months, Weeks, Days, Hours, Minutes, Seconds, Milliseconds, NotSet }
-    public enum SeriesChartType { Point, FastPoint, Bubble, Line, Spline, StepLine, FastLine }
+    public enum DateTimeIntervalType { Auto, Number }
+    public enum SeriesChartType { Line }
     public enum AxisType { Primary, Secondary }
     public enum AxisEnabled { Auto, True, False }
 
