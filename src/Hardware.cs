@@ -3,8 +3,9 @@ using System;
 namespace PowerStar
 {
     /// <summary>
-    /// The USB layer: one command report out, one reply in. A failed exchange locks the link
-    /// (mfrm.USBLock) until the next connect, and every command answers 0xFF bytes meanwhile.
+    /// The USB layer: one command report out, one reply in. A failed exchange closes the link and
+    /// locks it (mfrm.USBLock) until the next connect; every command answers zero bytes meanwhile,
+    /// which read as no fault.
     /// </summary>
     public static class Hardware
     {
@@ -60,14 +61,16 @@ namespace PowerStar
             }
             Logger.Error("UsbCommand {0}: no reply (link {1})", cmd, usb.IsOpen ? "open" : "closed");
             mfrm.USBLock = true;
+            usb.Disconnectx();
             if (!mfrm.USBLockMsgActive)
             {
+                // Cell [3, 1]: no fault uses it ([3, 0] guards the fatal handler).
                 mfrm.USBLockMsgActive = true;
                 string text = "USB Error: " + cmd;
                 if (mfrm.InvokeRequired)
-                    mfrm.BeginInvoke((Action)(() => mfrm.DisplayFaultMessage(text, 3, 0)));
+                    mfrm.BeginInvoke((Action)(() => mfrm.DisplayFaultMessage(text, 3, 1)));
                 else
-                    mfrm.DisplayFaultMessage(text, 3, 0);
+                    mfrm.DisplayFaultMessage(text, 3, 1);
             }
             return Failed();
         }
@@ -84,10 +87,7 @@ namespace PowerStar
 
         private static byte[] Failed()
         {
-            byte[] reply = new byte[65];
-            for (int i = 0; i < reply.Length; i++)
-                reply[i] = 0xFF;
-            return reply;
+            return new byte[65];
         }
     }
 }

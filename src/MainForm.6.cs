@@ -177,6 +177,7 @@ namespace PowerStar
                 box.ResetBackColor();
                 box.ResetForeColor();
             }
+            GetUserDefinedLimits();
         }
 
         private void connectToolStripMenuItem_Click(object sender, EventArgs e)

@@ -10,7 +10,8 @@
 //   present=1 (0 = no controller)   inputV=12.5   out1A=1.0 out2A=0.8 out3A=0.5 out4A=0.3
 //   mpA=0.4 dewAA=0.6 dewBA=0.6 dewCA=0.5 pwmA=0.7 (amps drawn while the output is on)
 //   tempExt=15 tempMotor=20 (whole C, or error)   humidity=60
-//   fault1=0 fault2=0 (level-1 fault bytes, hex)   lvl2b1=0 lvl2b2=0 (level-2 bytes, hex)
+//   fault1=0 fault2=0 (level-1 fault bytes, hex; reported where the Monitor box is ticked)
+//   lvl2b1=0 lvl2b2=0 (level-2 bytes, hex)
 //   mpmode=dc (dc|pwm|dew)   motortype=1   fw=1.13   motorrecord=none (none|fault|locked)
 //   maxpos=100000   motorrate=2000 (steps per second)
 using System;
@@ -155,7 +156,9 @@ namespace HidSharp
                 case C.GetFaultStatus:
                     v = moved ? 0x80 : 0;
                     moved = false;
-                    return Reply(r, Hex("fault1") & a1, (Hex("fault2") & (a2 | 0x80)) | v);
+                    // A watched fault is a 0 bit in the mask bytes; the level-2 pending bit
+                    // (byte 1 bit 0) and the position bit (byte 2 bit 7) are always reported.
+                    return Reply(r, Hex("fault1") & (~a1 | 0x01), (Hex("fault2") & (~a2 | 0x80)) | v);
                 case C.Get2ndLevelFaultStatus:
                     return Reply(r, Hex("lvl2b1"), Hex("lvl2b2"));
                 case C.Set1stLevelFaultLimits:

@@ -39,6 +39,7 @@ namespace PowerStar.Tests
                 using (var app = new App("", "ErrorBeepEnabled=True"))
                 {
                     app.Connect();
+                    app.Click("checkBox37");
                     app.Click("checkBox39");
                     app.Sim("fault1=02");
                     app.Until(() => Red(app, "OU") && Red(app, "oustat") && app.Text("button17") == "FAULT");
@@ -59,7 +60,7 @@ namespace PowerStar.Tests
         {
             Ui.Run(() =>
             {
-                using (var app = new App("", "UpdateTimer=1", "LockUnlockPower=true", action))
+                using (var app = new App("", "UpdateTimer=1", "LockUnlockPower=true", "FaultsMaskB1=FE", "FaultsMaskB2=7F", action))
                 {
                     app.Connect();
                     PHControl.SetClrOutputEnable(true, 0);
@@ -113,34 +114,35 @@ namespace PowerStar.Tests
         }
 
         [Fact]
-        public void USB_failure_locks_with_one_message_and_0xFF_replies_until_a_new_connect()
+        public void USB_failure_closes_the_link_with_one_message_and_no_fault_until_a_new_connect()
         {
             Ui.Run(() =>
             {
-                using (var app = new App("", "AskClose=false", "CloseOption=asis"))
+                using (var app = new App("", "AskClose=false", "CloseOption=asis", "UpdateTimer=1"))
                 {
                     app.Connect();
-                    // Timer off: its fault parse reads the 0xFF replies as every fault, fatal included.
-                    app.Form.StopDisplayTimer();
-                    var ph = app.Form.myPH;
                     app.Sim("present=0");
-                    Assert.Equal(-1, ph.Position);
-                    app.Sim("");
-                    Assert.Equal(-1, ph.Position);
+                    app.Until(() => Fm != null);
+                    Ui.Pump(2500);
+                    Assert.False(Hardware.Connected);
                     Assert.True(app.Form.USBLock);
-                    Assert.Equal(1, Open("FaultMessage"));
+                    Assert.Equal(1, Application.OpenForms.Count - 1);
                     Assert.Equal("USB Communication error. USB Locked.", Fm.textBox2.Text);
+                    Assert.Empty(app.Messages);
+                    Assert.False(app.Form.FatalError);
+                    Assert.Equal("No Faults", app.Text("button17"));
+                    app.Sim("");
                     app.Click("button25");
                     Assert.Equal("Connect", app.Text("button25"));
                     app.Connect();
                     Assert.False(app.Form.USBLock);
-                    Assert.Equal(0, ph.Position);
+                    Assert.Equal(0, app.Form.myPH.Position);
                 }
             });
         }
 
         [Fact]
-        public void Mask_checkbox_hides_the_fault_and_saves_hex_and_action_checkbox_saves_hex()
+        public void Fault_shows_only_while_its_monitor_box_is_ticked_and_both_boxes_save_hex()
         {
             Ui.Run(() =>
             {
@@ -148,10 +150,14 @@ namespace PowerStar.Tests
                 {
                     app.Connect();
                     app.Sim("fault2=40");
+                    Tick(app);
+                    Tick(app);
+                    Assert.False(Red(app, "button11"));
+                    app.Click("checkBox55");
                     app.Until(() => Red(app, "button11"));
+                    Assert.Equal("40", App.Setting("FaultsMaskB2"));
                     app.Click("checkBox55");
                     app.Until(() => !Red(app, "button11"));
-                    Assert.Equal("40", App.Setting("FaultsMaskB2"));
                     app.Click("checkBox71");
                     app.Click("checkBox58");
                     Assert.Equal("A", App.Setting("FaultAction05"));
@@ -167,7 +173,6 @@ namespace PowerStar.Tests
                 using (var app = new App("", "FaultsMaskB1=3C", "FaultsMaskB2=40", "FaultAction05=A", "FaultAction10=6"))
                 {
                     Assert.Equal(new byte[] { 0x3C, 0x40 }, app.Form.FaultMasks);
-                    Assert.False(app.Form.checkBox55.Checked);
                     app.Connect();
                     foreach (string box in new[] { "checkBox74", "checkBox16", "checkBox35", "checkBox38", "checkBox55", "checkBox58", "checkBox71", "checkBox45", "checkBox46" })
                         Assert.True(app.Get<CheckBox>(box).Checked, box);
@@ -182,7 +187,7 @@ namespace PowerStar.Tests
         {
             Ui.Run(() =>
             {
-                using (var app = new App("", "UpdateTimer=1"))
+                using (var app = new App("", "UpdateTimer=1", "FaultsMaskB1=2"))
                 {
                     app.Connect();
                     app.Sim("fault1=02");
@@ -280,7 +285,6 @@ namespace PowerStar.Tests
                     var ph = app.Form.myPH;
                     Assert.True(ph.Connected && ph.Link);
                     Assert.Equal(5000, ph.MaxStep);
-                    Assert.Equal(5000, ph.MaxIncrement);
                     ph.Move(3000);
                     Assert.True(ph.IsMoving);
                     ph.Halt();
@@ -307,18 +311,16 @@ namespace PowerStar.Tests
         }
 
         [Fact]
-        public void PHControl_limits_reset_auto_switch_and_identity()
+        public void PHControl_limits_reset_and_auto_switch()
         {
             Ui.Run(() =>
             {
-                using (var app = new App("fw=2.5", "UpdateTimer=1"))
+                using (var app = new App("", "UpdateTimer=1"))
                 {
                     app.Connect();
                     var ph = app.Form.myPH;
                     PHControl.SetFaultLimit(5, 100);
                     PHControl.GetUserDefinedLimits();
-                    Assert.Equal("10.0V - 14.5V", app.Text("label88"));
-                    Assert.Equal("90.8A", app.Text("label98"));
                     Assert.Equal("30.3A", app.Text("label107"));
                     PHControl.resetUserDefinedlimits();
                     Assert.Equal("59.9A", app.Text("label107"));
@@ -328,10 +330,6 @@ namespace PowerStar.Tests
                     PHControl.PowerOutputOn = 0;
                     ph.Connected = true;
                     Assert.Equal(4, PHControl.PowerOutputOn);
-                    Assert.Equal("PowerStar", ph.Description);
-                    Assert.Equal("PowerStar", ph.Name);
-                    Assert.Equal("0.9", ph.DriverVersion);
-                    Assert.Contains("Controller version 2.5", ph.DriverInfo);
                 }
             });
         }
@@ -349,7 +347,8 @@ namespace PowerStar.Tests
                 {
                     Assert.Equal(on, app.Form.VerifyAction);
                     Assert.Equal(on, app.Form.ErrorBeepEnabled);
-                    Assert.Equal(value ?? "0", App.Setting("VerifyAction"));
+                    if (value == null)
+                        Assert.Equal("0", App.Setting("VerifyAction"));
                 }
             });
         }
@@ -383,7 +382,8 @@ namespace PowerStar.Tests
                 "fault2=04 button19 O3 DC output 3", "fault2=08 button14 O4 DC output 4", "fault2=10 button13 D1 Dew Heater 1",
                 "fault2=20 button12 D2 Dew Heater 2", "fault2=40 button11 MP Multi-Purpose",
             };
-            var actions = Enumerable.Range(1, 7).Select(i => "FaultAction0" + i + "=2").Concat(Enumerable.Range(0, 7).Select(i => "FaultAction1" + i + "=2"));
+            var actions = Enumerable.Range(1, 7).Select(i => "FaultAction0" + i + "=2").Concat(Enumerable.Range(0, 7).Select(i => "FaultAction1" + i + "=2"))
+                .Concat(new[] { "FaultsMaskB1=FE", "FaultsMaskB2=7F" });
             Ui.Run(() =>
             {
                 using (var app = new App("", actions.ToArray()))

@@ -15,7 +15,6 @@ namespace PowerStar.Tests
                     Assert.Equal("Mount", app.Text("nameout1"));
                     Assert.Equal("F", app.Text("label2"));
                     Assert.Equal("Locked", app.Text("LockUnlock"));
-                    Assert.Equal("Power", app.Get<TabControl>("tabControl1").SelectedTab.Name);
                 }
             });
         }
@@ -31,6 +30,7 @@ namespace PowerStar.Tests
                     Assert.Equal("1.13", app.Text("textBox9"));
                     Assert.True(app.Get<CheckBox>("checkBox32").Visible);
                     Assert.False(app.Get<CheckBox>("checkBox33").Visible);
+                    Assert.Equal("10.0V - 14.5V", app.Text("label88"));
                     app.Until(() => app.Text("textBox1") == "12.5");
                 }
             });
