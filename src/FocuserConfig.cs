@@ -12,14 +12,9 @@ namespace PowerStar
         {
             InitializeComponent();
             this.mainform = mainform;
-            MotorSelectLoadItemList(FocusMotorIndex());
-        }
-
-        private static int FocusMotorIndex()
-        {
-            int index;
-            if (!int.TryParse(SupportFunction.GetSettingValue("FocusMotor"), out index) || index < 0 || index > 7) index = 0;
-            return index;
+            // The window opens only with the focuser connected, so the index holds the FocusMotor
+            // profile read at connect (or saved here since).
+            MotorSelectLoadItemList(mainform.ConfFocusMotorIndex);
         }
 
         public void MotorSelectLoadItemList(int index)
@@ -40,7 +35,7 @@ namespace PowerStar
             textBox3.Text = idle.ToString();
             textBox4.Text = drive.ToString();
             textBox5.Text = (step / 10m).ToString();
-            MotorSelect.SelectedIndex = FocusMotorIndex();
+            MotorSelect.SelectedIndex = mainform.ConfFocusMotorIndex;
             // Save stores what the controller reported, so it waits for a read.
             button3.Enabled = true;
             mainform.TestFocuserConfig();

@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public enum ChartDashStyle { NotSet, Dash, DashDot, DashDotDot, Dot, Solid }
+    public enum ChartDashStyle { Dash, DashDot, DashDotDot, Dot, Solid }
     public enum DateTimeIntervalType { Auto, Number }
     public enum SeriesChartType { Line }
     public enum AxisType { Primary, Secondary }
@@ -216,7 +216,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     if (pts.Length < 2) continue;
                     using (var pen = new Pen(ColorOf(s), Math.Max(1, s.BorderWidth)))
                     {
-                        pen.DashStyle = s.BorderDashStyle == ChartDashStyle.NotSet ? DashStyle.Solid : (DashStyle)Enum.Parse(typeof(DashStyle), s.BorderDashStyle.ToString());
+                        pen.DashStyle = (DashStyle)Enum.Parse(typeof(DashStyle), s.BorderDashStyle.ToString());
                         g.DrawLines(pen, pts);
                     }
                 }

@@ -123,6 +123,19 @@ namespace PowerStar.Tests
             return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == name);
         }
 
+        public static int Open(string name)
+        {
+            return Application.OpenForms.Cast<Form>().Count(f => f.Name == name);
+        }
+
+        /// <summary>Shows a tab of the main window (its buttons only click while it is shown).</summary>
+        public void Tab(string page)
+        {
+            var tabs = Get<TabControl>("tabControl1");
+            tabs.SelectedTab = tabs.TabPages[page];
+            Ui.Pump(20);
+        }
+
         private void Watch()
         {
             foreach (Form f in new ArrayList(Application.OpenForms))

@@ -12,17 +12,8 @@ namespace PowerStar.Tests
     public class FaultGraphTests
     {
         static bool Red(App app, string name) => app.Get<Button>(name).BackColor == Color.Red;
-        static int Open(string name) => Application.OpenForms.Cast<Form>().Count(f => f.Name == name);
         static FaultMessage Fm => (FaultMessage)App.Window("FaultMessage");
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
-
-        // Buttons only click while their tab is shown.
-        static void Tab(App app, string page)
-        {
-            var tabs = app.Get<TabControl>("tabControl1");
-            tabs.SelectedTab = tabs.TabPages[page];
-            Ui.Pump(20);
-        }
 
         // One ShowData pass (needs UpdateTimer=1): the faults of that tick are parsed before it.
         static void Tick(App app)
@@ -44,11 +35,11 @@ namespace PowerStar.Tests
                     app.Sim("fault1=02");
                     app.Until(() => Red(app, "OU") && Red(app, "oustat") && app.Text("button17") == "FAULT");
                     app.Until(() => app.Text("button17") == "");
-                    Assert.Equal(1, Open("FaultMessage"));
+                    Assert.Equal(1, App.Open("FaultMessage"));
                     Assert.StartsWith("Input Voltage", Fm.textBox2.Text);
                     Assert.True(app.Form.Beeped);
                     Fm.Close();
-                    app.Until(() => Open("FaultMessage") == 1);
+                    app.Until(() => App.Open("FaultMessage") == 1);
                 }
             });
         }
@@ -195,7 +186,7 @@ namespace PowerStar.Tests
                     app.Sim("");
                     app.Until(() => !Red(app, "OU"));
                     Assert.True(Red(app, "oustat"));
-                    Tab(app, "tabPage2");
+                    app.Tab("tabPage2");
                     app.Click("button8");
                     Tick(app);
                     Assert.Equal(Color.LightGray, app.Get<Button>("oustat").BackColor);
@@ -253,10 +244,10 @@ namespace PowerStar.Tests
             {
                 using (var app = new App("", "UpdateTimer=1"))
                 {
-                    Tab(app, "Graph");
+                    app.Tab("Graph");
                     app.Click("button23");
                     app.Click("button23");
-                    Assert.Equal(1, Open("PowerEnvConfigure"));
+                    Assert.Equal(1, App.Open("PowerEnvConfigure"));
                     Form w = App.Window("PowerEnvConfigure");
                     App.In<ComboBox>(w, "comboBox1").SelectedIndex = 4;
                     App.In<ComboBox>(w, "comboBox2").SelectedItem = "Dot";
@@ -390,7 +381,7 @@ namespace PowerStar.Tests
                 {
                     app.Connect();
                     app.Form.StopDisplayTimer();
-                    Tab(app, "tabPage2");
+                    app.Tab("tabPage2");
                     for (int n = 0; n < cases.Length; n++)
                     {
                         string[] c = cases[n].Split(new[] { ' ' }, 4);
@@ -400,7 +391,7 @@ namespace PowerStar.Tests
                         var red = All(app.Form).OfType<Button>().Where(b => b.Enabled && b.BackColor == Color.Red).Select(b => b.Name).OrderBy(s => s);
                         Assert.Equal(new[] { c[1], c[2] }.OrderBy(s => s), red);
                         Assert.StartsWith(c[3], app.Form.fm.textBox2.Text);
-                        Assert.Equal(n + 1, Open("FaultMessage"));
+                        Assert.Equal(n + 1, App.Open("FaultMessage"));
                         app.Sim("");
                         app.Form.GetErrorFlags();
                         app.Click("button8");

@@ -11,11 +11,6 @@ namespace PowerStar.Tests
     {
         private const string Fast = "motorrate=1000000";
 
-        private static int Open(string name)
-        {
-            return Application.OpenForms.Cast<Form>().Count(f => f.Name == name);
-        }
-
         private static double Num(App app, string name)
         {
             return double.Parse(app.Text(name), CultureInfo.InvariantCulture);
@@ -31,12 +26,6 @@ namespace PowerStar.Tests
         private static void Press(Form f, string button)
         {
             App.In<Button>(f, button).PerformClick();
-        }
-
-        private static void FocuserTab(App app)
-        {
-            var tabs = app.Get<TabControl>("tabControl1");
-            tabs.SelectedTab = tabs.TabPages["tabPage3"];
         }
 
         // The folder the build puts PowerStar.exe and the loader stand-in in (the program's working folder).
@@ -159,13 +148,13 @@ namespace PowerStar.Tests
                 using (var app = new App("maxpos=1000 " + Fast))
                 {
                     app.Connect();
-                    FocuserTab(app);
+                    app.Tab("tabPage3");
                     Go(app, 500, "500");
                     Go(app, 5000, "1000");
                     Assert.Equal(1000, app.Get<NumericUpDown>("numericUpDown3").Value);
                     app.Get<NumericUpDown>("numericUpDown3").Value = 5000;
                     app.Click("button1");
-                    Assert.Equal(1, Open("InfoForm"));
+                    Assert.Equal(1, App.Open("InfoForm"));
                     app.Click("checkBox23");
                     Assert.Equal("100", App.Setting("FocuserStepSize"));
                     Assert.False(app.Get<CheckBox>("checkBox27").Checked);
@@ -196,11 +185,11 @@ namespace PowerStar.Tests
                 using (var app = new App("maxpos=1000 " + Fast))
                 {
                     app.Connect();
-                    FocuserTab(app);
+                    app.Tab("tabPage3");
                     app.Click("checkBox23");
                     app.Click("button3");
                     app.Click("button3");
-                    Assert.Equal(1, Open("FocuserApplet"));
+                    Assert.Equal(1, App.Open("FocuserApplet"));
                     Form fa = App.Window("FocuserApplet");
                     var target = App.In<NumericUpDown>(fa, "numericUpDown1");
                     target.Value = 300;
@@ -232,14 +221,14 @@ namespace PowerStar.Tests
                 using (var app = new App("motortype=1"))
                 {
                     app.Connect();
-                    FocuserTab(app);
+                    app.Tab("tabPage3");
                     app.Menu("configureFocuserToolStripMenuItem");
                     Form fc = App.Window("FocuserConfig");
                     Assert.Equal("Bipolar", App.In<TextBox>(fc, "textBox2").Text);
                     Assert.Contains(app.Messages, m => m.StartsWith("Focuser Configuration Needs To Be Updated"));
                     app.Menu("configureFocuserToolStripMenuItem");
                     app.Click("button7");
-                    Assert.Equal(1, Open("FocuserConfig"));
+                    Assert.Equal(1, App.Open("FocuserConfig"));
                     var select = App.In<ComboBox>(fc, "MotorSelect");
                     select.SelectedIndex = 2;
                     App.In<TextBox>(fc, "textBox1").Text = "Moonlite";
@@ -356,19 +345,19 @@ namespace PowerStar.Tests
                 using (var app = new App("maxpos=70050 " + Fast))
                 {
                     app.Connect();
-                    FocuserTab(app);
+                    app.Tab("tabPage3");
                     app.Click("checkBox23");
                     Go(app, 70000, "70000");
                     app.Click("button4");
                     app.Until(() => app.Text("textBox12") == "70050");
-                    Assert.Equal(1, Open("InfoForm"));
+                    Assert.Equal(1, App.Open("InfoForm"));
                     App.Window("InfoForm").Close();
                     Go(app, 100, "100");
                     app.Click("button5");
                     app.Until(() => app.Text("textBox12") == "0");
-                    Assert.Equal(0, Open("InfoForm"));
+                    Assert.Equal(0, App.Open("InfoForm"));
                     app.Click("button5");
-                    Assert.Equal(1, Open("InfoForm"));
+                    Assert.Equal(1, App.Open("InfoForm"));
                 }
             });
         }
