@@ -964,11 +964,11 @@ namespace PowerStar
                     case 3: //      Over Current
                         if ((b2 & 0x0c) != 0)
                         {
-                            handleErrorBitLvl2(1, 0, ref OC, ref button22);
+                            handleErrorBitLvl2(1, 0, ref button22, ref OC);
                         }
                         else
                         {
-                            handleErrorBitLvl2(0, 0, ref OC, ref button22);
+                            handleErrorBitLvl2(0, 0, ref button22, ref OC);
                         }
                         break;
                     case 4:
@@ -976,11 +976,11 @@ namespace PowerStar
                     case 6:
                         if ((b2 & 0x70) != 0)
                         {
-                            handleErrorBitLvl2(1, 0, ref IN, ref button16);
+                            handleErrorBitLvl2(1, 0, ref button16, ref IN);
                         }
                         else
                         {
-                            handleErrorBitLvl2(0, 0, ref IN, ref button16);
+                            handleErrorBitLvl2(0, 0, ref button16, ref IN);
                         }
                         break;
                 }

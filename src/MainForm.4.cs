@@ -657,6 +657,7 @@ namespace PowerStar
             Process p = Process.Start(new ProcessStartInfo { FileName = appPath + "HidBootLoader.exe" });
             p.WaitForInputIdle();
             p.WaitForExit();
+            p.Dispose();
             MessageBox.Show("Please Verify Power Star was reset before continuing.");
             // Runs only after the user confirms the message above.
             flagPositionChange = true;

@@ -195,7 +195,7 @@ namespace PowerStar
             if (!flagPositionChange) return;
 
             byte[] returnArray = UsbCommand(CommandCode.GetPositionHi, 0);
-            PassErrorCheck("GetPositionHi ", returnArray[1], returnArray[2]);
+            if (!PassErrorCheck("GetPositionHi ", returnArray[1], returnArray[2])) return;
             CurrentPosition = (uint)returnArray[1] << 16;
             returnArray = UsbCommand(CommandCode.GetPositionLow, 0);
             CurrentPosition += returnArray[1] + ((uint)returnArray[2] << 8);

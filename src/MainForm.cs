@@ -60,7 +60,10 @@ namespace PowerStar
 		public void getMaxStep()
 		{
 			byte[] array = Hardware.UsbCommand(PHControl.CommandCode.GetPositionHi, 1);
-			this.PassErrorCheck("GetPositionHi ", array[1], array[2]);
+			if (!this.PassErrorCheck("GetPositionHi ", array[1], array[2]))
+			{
+				return;
+			}
 			// Assigning here resets any earlier value, so the += below adds to this read's high
 			// part only.
 			this.ConfMaxStep = (uint)array[1] << 16;
@@ -230,8 +233,8 @@ namespace PowerStar
 				this.label87.Text = "";
 			}
 			// Only the exact text "0" selects Unipolar. Any other value, including a missing
-			// setting, shows Bipolar. This runs after the no-motor branch and always sets label87.
-			if (((SupportFunction.GetSettingValue("Motor" + num.ToString("X") + "type") == "0") ? 0 : 1) == 0)
+			// setting, shows Bipolar. With no motor, label87 stays blank.
+			else if (((SupportFunction.GetSettingValue("Motor" + num.ToString("X") + "type") == "0") ? 0 : 1) == 0)
 			{
 				this.label87.Text = "Unipolar";
 			}

@@ -612,9 +612,9 @@ namespace PowerStar {
                 CheckConnected("IsMoving");
                 var reply = Hardware.UsbCommand(CommandCode.GetMotorState);
                 byte mask = 3;
-                // Either of the two low state bits counts as moving. Other bits, such as the
-                // locked status, are ignored.
-                return Convert.ToBoolean(reply[1] & mask);
+                // Either of the two low state bits counts as moving, except in the locked
+                // status (5) that a locked motor reports while idle.
+                return reply[1] != (byte)FCStatus.LOCKED && Convert.ToBoolean(reply[1] & mask);
             }
         }
 

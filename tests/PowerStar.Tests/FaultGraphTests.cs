@@ -85,6 +85,14 @@ namespace PowerStar.Tests
                     Tick(app);
                     Assert.Contains("Total current over-current", Assert.Single(app.Messages));
                     Assert.True(Red(app, "OC"));
+                    // Once a level-2 fault clears, its active indicator goes back and the latched one stays.
+                    app.Form.StopDisplayTimer();
+                    app.Sim("fault1=01 lvl2b2=10");
+                    app.Form.GetErrorFlags();
+                    Assert.True(Red(app, "button16") && Red(app, "IN") && Red(app, "OC") && !Red(app, "button22"));
+                    app.Sim("fault1=01");
+                    app.Form.GetErrorFlags();
+                    Assert.True(Red(app, "IN") && !Red(app, "button16"));
                 }
             });
         }
@@ -296,6 +304,7 @@ namespace PowerStar.Tests
                     Assert.Throws<InvalidOperationException>(() => ph.Move(10));
                     ph.Link = true;
                     Assert.True(ph.Connected);
+                    Assert.False(ph.IsMoving);
                     Assert.Contains("locked", Assert.Throws<InvalidOperationException>(() => ph.Move(10)).Message);
                 }
             });
