@@ -227,13 +227,13 @@ namespace PowerStar
 				text = "--";
 			}
 			this.label39.Text = text;
+			// Only the exact text "0" selects Unipolar. Any other value, including a missing
+			// setting, shows Bipolar. With no motor, label87 stays blank.
 			if (PHControl.ConfNoMotor)
 			{
 				this.label39.Text = "No Motor";
 				this.label87.Text = "";
 			}
-			// Only the exact text "0" selects Unipolar. Any other value, including a missing
-			// setting, shows Bipolar. With no motor, label87 stays blank.
 			else if (((SupportFunction.GetSettingValue("Motor" + num.ToString("X") + "type") == "0") ? 0 : 1) == 0)
 			{
 				this.label87.Text = "Unipolar";
