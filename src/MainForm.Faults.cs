@@ -101,24 +101,23 @@ namespace PowerStar
             #region      CloseOption
 
             val = SupportFunction.GetSettingValue("CloseOption");
-            // Unknown or missing text falls to the default, which behaves like "alloff" (1). The
-            // value 255 is used for "choose".
+            // Unknown or missing text falls to the default, "alloff".
             switch (val)
             {
                 case "asis":
-                    CloseOption = 0;
+                    CloseOption = (byte)closeselection.asis;
                     break;
                 case "alloff":
-                    CloseOption = 1;
+                    CloseOption = (byte)closeselection.alloff;
                     break;
                 case "auto":
-                    CloseOption = 2;
+                    CloseOption = (byte)closeselection.auto;
                     break;
                 case "choose":
-                    CloseOption = 255;
+                    CloseOption = (byte)closeselection.choose;
                     break;
                 default:
-                    CloseOption = 1;
+                    CloseOption = (byte)closeselection.alloff;
                     break;
             }
             #endregion
@@ -238,7 +237,7 @@ namespace PowerStar
                         break;
                     case 6: TurnButtonOnOFF(ref checkBox18, reg); break;
                     case 7:
-                        if (MPConfiguration == 1) TurnButtonOnOFF(ref checkBox32, reg);
+                        if (MPConfiguration == (int)MPState.DC) TurnButtonOnOFF(ref checkBox32, reg);
                         break;
                 }
             }
@@ -313,16 +312,16 @@ namespace PowerStar
                             TurnDewBOnOFF(false);
                         }
                         break;
-                    case 6: SetClrOutputEnable(reg, 6); break;
+                    case 6: SetClrOutputEnable(reg, (byte)i); break;
                     // Bit 7 is enabled or cleared for every configuration. The extra UI work
-                    // depends on MPConfiguration: 1 is DC, 2 is PWM, 3 is dew C.
+                    // depends on MPConfiguration.
                     case 7: SetClrOutputEnable(reg, (byte)i);
-                        if (MPConfiguration == 1)
+                        if (MPConfiguration == (int)MPState.DC)
                         {
                             checkBox32.Tag = (reg) ? "true" : "false";
                             TurnButtonOnOFF(ref checkBox32, reg);
                         }
-                        if (MPConfiguration == 3)
+                        if (MPConfiguration == (int)MPState.DEW)
                         {
                             if (reg)
                             {
@@ -339,7 +338,7 @@ namespace PowerStar
                                 TurnDewCOnOFF(false);
                             }
                         }
-                        if (MPConfiguration == 2)
+                        if (MPConfiguration == (int)MPState.PWM)
                         {
                             if (reg)
                             {
@@ -449,7 +448,7 @@ namespace PowerStar
             if ((msg[1] & 0xff) == 0xff && (msg[2] & 0x3f) == 0x3f)
             {
                 FaultBlinkActive = true;
-                ErrorBeep(10);
+                ErrorBeep((int)BeepAtt.Fast);
             }
             // Bit 7 of byte 2 is left out of the fault test by the 0x7F mask. It only raises
             // flagPositionChange below.
@@ -457,7 +456,7 @@ namespace PowerStar
             {
 
                 FaultBlinkActive = true;
-                ErrorBeep(60);
+                ErrorBeep((int)BeepAtt.Slow);
             }
             
             // FaultBlinkActive is only ever set in this method. Once set, the button alternates
@@ -559,7 +558,7 @@ namespace PowerStar
                             {
                                 FaultMessageActive[0, i] = true;
 
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("Input Voltage (The 12V input is outside limits you set)", 0, i);
                             }
                         }
@@ -577,7 +576,7 @@ namespace PowerStar
                             {
                                 FaultMessageActive[0, i] = true;
 
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("Over Current (The total current draw exceeds limit you set)", 0, i);
                             }
                         }
@@ -595,7 +594,7 @@ namespace PowerStar
                             {
                                 FaultMessageActive[0, i] = true;
 
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("Motor Temperature Sensor Fault", 0, i);
                             }
                         }
@@ -610,7 +609,7 @@ namespace PowerStar
                             {
                                 FaultMessageActive[0, i] = true;
 
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("Motor Fault (Signalled by the Bipolar motor driver only)", 0, i);
                             }
                         }
@@ -627,7 +626,7 @@ namespace PowerStar
                             {
                                 FaultMessageActive[0, i] = true;
 
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("Internal Power Fault (An Internal Voltage is out of spec)", 0, i);
                             }
                         }
@@ -642,7 +641,7 @@ namespace PowerStar
                             {
                                 FaultMessageActive[0, i] = true;
 
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("Environment Sensor (Communication Failure - May indicate missing sensor)", 0, i);
                             }
                         }
@@ -662,7 +661,7 @@ namespace PowerStar
                             {
                                 FaultMessageActive[0, i] = true;
 
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("Variable Voltage Over/Under Voltage", 0, i);
                             }
                         }
@@ -687,7 +686,7 @@ namespace PowerStar
                             if (FaultMessageActive[1, i] == false)
                             {
                                 FaultMessageActive[1, i] = true;
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("DC output 1 (Exceeds limit you set)", 1, i);
 
                             }
@@ -704,7 +703,7 @@ namespace PowerStar
                             if (FaultMessageActive[1, i] == false)
                             {
                                 FaultMessageActive[1, i] = true;
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("DC output 2 (Exceeds limit you set)", 1, i);
 
                             }
@@ -721,7 +720,7 @@ namespace PowerStar
                             if (FaultMessageActive[1, i] == false)
                             {
                                 FaultMessageActive[1, i] = true;
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("DC output 3 (Exceeds limit you set)", 1, i);
 
                             }
@@ -738,7 +737,7 @@ namespace PowerStar
                             if (FaultMessageActive[1, i] == false)
                             {
                                 FaultMessageActive[1, i] = true;
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("DC output 4 (Exceeds limit you set)", 1, i);
 
                             }
@@ -755,7 +754,7 @@ namespace PowerStar
                             if (FaultMessageActive[1, i] == false)
                             {
                                 FaultMessageActive[1, i] = true;
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("Dew Heater 1 (Exceeds limit you set)", 1, i);
 
                             }
@@ -772,7 +771,7 @@ namespace PowerStar
                             if (FaultMessageActive[1, i] == false)
                             {
                                 FaultMessageActive[1, i] = true;
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("Dew Heater 2 (Exceeds limit you set)", 1, i);
 
                             }
@@ -789,7 +788,7 @@ namespace PowerStar
                             if (FaultMessageActive[1, i] == false)
                             {
                                 FaultMessageActive[1, i] = true;
-                                ErrorBeep(60);
+                                ErrorBeep((int)BeepAtt.Slow);
                                 DisplayFaultMessage("Multi-Purpose Output (Exceeds limit you set)", 1, i);
 
                             }
@@ -820,7 +819,7 @@ namespace PowerStar
                             if (FaultMessageActive[2, i] == false)
                             {
                                 FaultMessageActive[2, i] = true;
-                                ErrorBeep(10);
+                                ErrorBeep((int)BeepAtt.Fast);
                                 DisplayFaultMessage("DC output 1 (17A limit)", 2, i);
                             }
                         }
@@ -832,7 +831,7 @@ namespace PowerStar
                             if (FaultMessageActive[2, i] == false)
                             {
                                 FaultMessageActive[2, i] = true;
-                                ErrorBeep(10);
+                                ErrorBeep((int)BeepAtt.Fast);
                                 DisplayFaultMessage("DC output 2 (12A limit)", 2, i);
                             }
                         }
@@ -844,7 +843,7 @@ namespace PowerStar
                             if (FaultMessageActive[2, i] == false)
                             {
                                 FaultMessageActive[2, i] = true;
-                                ErrorBeep(10);
+                                ErrorBeep((int)BeepAtt.Fast);
                                 DisplayFaultMessage("DC output 3 (7A limit)", 2, i);
                             }
                         }
@@ -856,7 +855,7 @@ namespace PowerStar
                             if (FaultMessageActive[2, i] == false)
                             {
                                 FaultMessageActive[2, i] = true;
-                                ErrorBeep(10);
+                                ErrorBeep((int)BeepAtt.Fast);
                                 DisplayFaultMessage("DC output 4 (7A limit)", 2, i);
                             }
                         }
@@ -868,7 +867,7 @@ namespace PowerStar
                             if (FaultMessageActive[2, i] == false)
                             {
                                 FaultMessageActive[2, i] = true;
-                                ErrorBeep(10);
+                                ErrorBeep((int)BeepAtt.Fast);
                                 DisplayFaultMessage("Dew heater 1 (7A limit)", 2, i);
                             }
                         }
@@ -880,7 +879,7 @@ namespace PowerStar
                             if (FaultMessageActive[2, i] == false)
                             {
                                 FaultMessageActive[2, i] = true;
-                                ErrorBeep(10);
+                                ErrorBeep((int)BeepAtt.Fast);
                                 DisplayFaultMessage("Dew heater 2 (7A limit)", 2, i);
                             }
                         }
@@ -892,7 +891,7 @@ namespace PowerStar
                             if (FaultMessageActive[2, i] == false)
                             {
                                 FaultMessageActive[2, i] = true;
-                                ErrorBeep(10);
+                                ErrorBeep((int)BeepAtt.Fast);
                                 DisplayFaultMessage("Variable voltage over/under voltage by >12.5%", 2, i);
 
                             }
@@ -906,13 +905,13 @@ namespace PowerStar
                             {
                                 FaultMessageActive[2, i] = true;
 
-                                ErrorBeep(10);
+                                ErrorBeep((int)BeepAtt.Fast);
                                 DisplayFaultMessage("Multi-purpose output (7A limit)", 2, i);
 
-                                // In PWM configuration (2), a level-2 fault on the multi-purpose
+                                // In PWM configuration, a level-2 fault on the multi-purpose
                                 // output also opens the PWM fault window alongside the standard
                                 // message.
-                                if (MPConfiguration == 2)
+                                if (MPConfiguration == (int)MPState.PWM)
                                 {
                                     PWM_Lvl2_Fault faultPWM = new PWM_Lvl2_Fault();
                                     faultPWM.Show();
@@ -945,7 +944,7 @@ namespace PowerStar
                             if (FaultMessageActive[2, 8 + i] == false)
                             {
                                 FaultMessageActive[2, 8 + i] = true;
-                                ErrorBeep(10);
+                                ErrorBeep((int)BeepAtt.Fast);
                                 DisplayFaultMessage("Under Voltage (The 12V input is below 10V)", 2, 8 + i);
                             }
                         }
@@ -994,27 +993,27 @@ namespace PowerStar
 
         public void TurnVVOff()
         {
-            DisablePort(ref checkBox18, 6, ref VariableVoltage, ref textBox6);
+            DisablePort(ref checkBox18, (byte)OutputChannelBitNumber.Variable, ref VariableVoltage, ref textBox6);
         }
 
         public void TurnO1Off()
         {
-            DisablePort(ref checkBox1, 0, ref Output1Amps, ref textBox23);
+            DisablePort(ref checkBox1, (byte)OutputChannelBitNumber.Output1, ref Output1Amps, ref textBox23);
         }
 
         public void TurnO2Off()
         {
-            DisablePort(ref checkBox2, 1, ref Output2Amps, ref textBox25);
+            DisablePort(ref checkBox2, (byte)OutputChannelBitNumber.Output2, ref Output2Amps, ref textBox25);
         }
 
         public void TurnO3Off()
         {
-            DisablePort(ref checkBox3, 2, ref Output3Amps, ref textBox27);
+            DisablePort(ref checkBox3, (byte)OutputChannelBitNumber.Output3, ref Output3Amps, ref textBox27);
         }
 
         public void TurnO4Off()
         {
-            DisablePort(ref checkBox4, 3, ref Output4Amps, ref textBox29);
+            DisablePort(ref checkBox4, (byte)OutputChannelBitNumber.Output4, ref Output4Amps, ref textBox29);
         }
 
         public void TurnD1Off()
@@ -1040,7 +1039,7 @@ namespace PowerStar
 
         public void TurnMPOff()
         {
-            if (MPConfiguration == 1)
+            if (MPConfiguration == (int)MPState.DC)
             {
                 // bool.Parse needs the tag to read "true" or "false". A null tag or any other text
                 // throws.
@@ -1049,12 +1048,12 @@ namespace PowerStar
                     ToggleButton(ref checkBox32);
                     // After the toggle the tag reads false, so bit 7 is cleared and the displayed
                     // MP current is reset to 0.
-                    SetClrOutputEnable(bool.Parse(checkBox32.Tag.ToString()), 7);
+                    SetClrOutputEnable(bool.Parse(checkBox32.Tag.ToString()), (byte)OutputChannelBitNumber.MP);
                     MPDCAmps = 0D;
                     textBox43.Text = "0";
                 }
             }
-            else if (MPConfiguration == 2)
+            else if (MPConfiguration == (int)MPState.PWM)
             {
                 if (bool.Parse(checkBox33.Tag.ToString()))
                 {
@@ -1062,7 +1061,7 @@ namespace PowerStar
                     TurnPWMOnOFF(false);
                 }
             }
-            else if (MPConfiguration == 3)
+            else if (MPConfiguration == (int)MPState.DEW)
                 if (bool.Parse(checkBox29.Tag.ToString()))
                 {
                     checkBox29.Tag = "false";
@@ -1072,17 +1071,17 @@ namespace PowerStar
 
         public void TurnUSB2Off()
         {
-            DisableUSBPort(ref checkBox13, 1);
+            DisableUSBPort(ref checkBox13, (byte)USBPortBitNumber.Port2);
         }
 
         public void TurnUSB3Off()
         {
-            DisableUSBPort(ref checkBox14, 2);
+            DisableUSBPort(ref checkBox14, (byte)USBPortBitNumber.Port3);
         }
 
         public void TurnUSB6Off()
         {
-            DisableUSBPort(ref checkBox11, 5);
+            DisableUSBPort(ref checkBox11, (byte)USBPortBitNumber.Port6);
         }
 
         /// <summary>

@@ -62,9 +62,9 @@ namespace PowerStar
             flushConfig();
 
 
-            // The dialog is shown when AskClose is set or CloseOption is 255. Any other
+            // The dialog is shown when AskClose is set or CloseOption is choose. Any other
             // CloseOption closes without asking.
-            if (AskClose || (!AskClose && (CloseOption == 255)))
+            if (AskClose || (!AskClose && (CloseOption == (byte)closeselection.choose)))
             {
                 ExitPowerHub DisconnectExit = new ExitPowerHub(this);
                 DisconnectExit.ShowDialog();
@@ -73,14 +73,14 @@ namespace PowerStar
             else
             {
                 ClosePH = true;
-                // 1 turns all outputs off and 2 applies ASsetEnables. Other values leave the
-                // outputs as they are.
+                // alloff turns all outputs off and auto applies ASsetEnables. Other values leave
+                // the outputs as they are.
                 switch (CloseOption)
                 {
-                    case 1:
+                    case (byte)closeselection.alloff:
                         TurnAllOff();
                         break;
-                    case 2:
+                    case (byte)closeselection.auto:
                         ASsetEnables();
                         break;
 
@@ -686,10 +686,10 @@ namespace PowerStar
             returnArray = UsbCommand(CommandCode.SetPositionLow, bC, bB);
             PassErrorCheck("gotoPos: SetPositionLow", returnArray[errorbyteIndex], returnArray[DataByteIndex]);
             // set goto state
-            returnArray = UsbCommand(CommandCode.SetMotorState, 3);
+            returnArray = UsbCommand(CommandCode.SetMotorState, (byte)FCState.GOTO);
             PassErrorCheck("gotoPos: SetMotorState", returnArray[errorbyteIndex], 0);
-            // Status 3 mirrors the goto state just sent to the device.
-            FocuserStatus = 3;
+            // The status mirrors the goto state just sent to the device.
+            FocuserStatus = (byte)FCStatus.GOTO;
             flagPositionChange = true;
 
         }
@@ -738,9 +738,8 @@ namespace PowerStar
 
             // set position
             seperateUInt32(count, ref bA, ref bB, ref bC);
-            // Unlike gotoPosition, the value sent here is a step count, not a target. Motor state
-            // 1 moves in and 2 moves out.
-            byte newState = (InOut) ? (byte)1 : (byte)2;
+            // Unlike gotoPosition, the value sent here is a step count, not a target.
+            byte newState = (InOut) ? (byte)FCState.IN : (byte)FCState.OUT;
             // set pos
             byte[] returnArray = UsbCommand(CommandCode.SetPositionHi, bA);
             PassErrorCheck("moveInOut: SetPositionHi", returnArray[errorbyteIndex], 0);
@@ -789,9 +788,9 @@ namespace PowerStar
         }
         public void StopMoving()
         {
-            // 0xFF is the stop state. It is sent without checking MotorNotMoving so that it can
-            // halt a move in progress.
-            byte[] returnArray = UsbCommand(CommandCode.SetMotorState, 0xFF);
+            // The halt state is sent without checking MotorNotMoving so that it can halt a move in
+            // progress.
+            byte[] returnArray = UsbCommand(CommandCode.SetMotorState, (byte)FCState.HALT);
             PassErrorCheck("STOP: SetMotorState", returnArray[errorbyteIndex], 0);
 
         }

@@ -1032,21 +1032,20 @@ namespace PowerStar {
             Internal33Voltage = Convert.ToDouble((short)(reply[2] << 8) + reply[1]);
             Logger.Trace("GetVolts Internal3.3v volts:{0}  b1:{1} b2:{2}", Internal33Voltage, reply[1], reply[2]);
             if (mfrm.checkBox7.Text == "ON")
-                GetPWM(4, ref DewAAmps, Convert.ToInt16(mfrm.textBox14.Text));
+                GetPWM((byte)PWMenum.DewA, ref DewAAmps, Convert.ToInt16(mfrm.textBox14.Text));
             if (mfrm.checkBox30.Text == "ON")
-                GetPWM(5, ref DewBAmps, Convert.ToInt16(mfrm.textBox40.Text));
+                GetPWM((byte)PWMenum.DewB, ref DewBAmps, Convert.ToInt16(mfrm.textBox40.Text));
 
 
             outputbit = (PowerOutputEnable & (1 << (byte)OutputChannelBitNumber.MP)) != 0 ? true : false;
-            // 1, 3 and 2 here are MPState DC, DEW and PWM.
-            if (MPConfiguration == 1) { // dc out set via lcd no pwm
+            if (MPConfiguration == (int)MPState.DC) { // dc out set via lcd no pwm
                 if (outputbit) // first variable button bit status on
                     GetVA((byte)CommandCode.GetDCCurrent, 7, "GetDCCurrent", ref MPDCAmps, 0x80, "Multi-Purpose");
             }
-            if (MPConfiguration == 3) {
+            if (MPConfiguration == (int)MPState.DEW) {
                 if (mfrm.checkBox29.Text == "ON")
                     GetPWM((byte)PWMenum.MPDew, ref DewCAmps, (Convert.ToInt16(mfrm.textBox16.Text == "" ? "0" : mfrm.textBox16.Text)));
-            } else if (MPConfiguration == 2) {
+            } else if (MPConfiguration == (int)MPState.PWM) {
                 // The PWM current is read only at full duty (1023) with the button's Tag set to
                 // "true".
                 if (mfrm.hScrollBar4.Value == 1023 && Boolean.Parse(mfrm.checkBox33.Tag.ToString())) // weird state, iscurrent and match slider, pwm full
