@@ -445,14 +445,14 @@ namespace PowerStar
             // This holds only when all eight bits of byte 1 and the low six bits of byte 2 are
             // set. Any such reply also passes the next test, so both ErrorBeep calls run on that
             // tick.
-            if ((msg[1] & 0xff) == 0xff && (msg[2] & 0x3f) == 0x3f)
+            if (msg[1] == 0xff && (msg[2] & 0x3f) == 0x3f)
             {
                 FaultBlinkActive = true;
                 ErrorBeep((int)BeepAtt.Fast);
             }
             // Bit 7 of byte 2 is left out of the fault test by the 0x7F mask. It only raises
             // flagPositionChange below.
-            if ((msg[1] & 0xff) != 0 || (msg[2] & 0x7f) != 0)
+            if (msg[1] != 0 || (msg[2] & 0x7f) != 0)
             {
 
                 FaultBlinkActive = true;
@@ -545,11 +545,11 @@ namespace PowerStar
                             // switch the faulty port off, and 0x02 means show a message. The
                             // switch-off test comes before the 0x02 test, so turning messages off
                             // never stops the shut-off.
-                            if ((FaultActionFlag[0, 1] & (byte)0x08) != 0)
+                            if ((FaultActionFlag[0, 1] & 0x08) != 0)
                                 TurnAllOff();
                             // With 0x02 clear, this continues to the next bit without a beep or a
                             // message. The indicator has already been updated.
-                            if ((FaultActionFlag[0, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[0, i] & 0x02) == 0)
                                 continue;
 
                             // The flag is only set here, so each fault opens at most one message
@@ -567,9 +567,9 @@ namespace PowerStar
                         handleErrorBit(b1, i, ref button22, ref OC);
                         if ((b1 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[0, 2] & (byte)0x08) != 0)
+                            if ((FaultActionFlag[0, 2] & 0x08) != 0)
                                 TurnAllOff();
-                            if ((FaultActionFlag[0, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[0, i] & 0x02) == 0)
                                 continue;
 
                             if (FaultMessageActive[0, i] == false)
@@ -588,7 +588,7 @@ namespace PowerStar
                         handleErrorBit(b1, i, ref button18, ref mtstat);
                         if ((b1 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[0, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[0, i] & 0x02) == 0)
                                 continue;
                             if (FaultMessageActive[0, i] == false)
                             {
@@ -603,7 +603,7 @@ namespace PowerStar
                         handleErrorBit(b1, i, ref MF, ref mfstat);
                         if ((b1 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[0, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[0, i] & 0x02) == 0)
                                 continue;
                             if (FaultMessageActive[0, i] == false)
                             {
@@ -618,9 +618,9 @@ namespace PowerStar
                         handleErrorBit(b1, i, ref button16, ref IN);
                         if ((b1 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[0, 5] & (byte)0x08) != 0)
+                            if ((FaultActionFlag[0, 5] & 0x08) != 0)
                                 TurnAllOff();
-                            if ((FaultActionFlag[0, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[0, i] & 0x02) == 0)
                                 continue;
                             if (FaultMessageActive[0, i] == false)
                             {
@@ -635,7 +635,7 @@ namespace PowerStar
                         handleErrorBit(b1, i, ref button15, ref EN);
                         if ((b1 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[0, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[0, i] & 0x02) == 0)
                                 continue;
                             if (FaultMessageActive[0, i] == false)
                             {
@@ -652,9 +652,9 @@ namespace PowerStar
                         {
                             // The variable-voltage fault uses 0x04 and switches off only the
                             // variable output (bit 6 of the enables), not everything.
-                            if ((FaultActionFlag[0, 7] & (byte)0x04) != 0)
+                            if ((FaultActionFlag[0, 7] & 0x04) != 0)
                                 TurnVVOff();
-                            if ((FaultActionFlag[0, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[0, i] & 0x02) == 0)
                                 continue;
 
                             if (FaultMessageActive[0, i] == false)
@@ -679,9 +679,9 @@ namespace PowerStar
                         handleErrorBit(b2, i, ref button21, ref O1);
                         if ((b2 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[1, 0] & (byte)0x04) != 0)
+                            if ((FaultActionFlag[1, 0] & 0x04) != 0)
                                 TurnO1Off();
-                            if ((FaultActionFlag[1, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[1, i] & 0x02) == 0)
                                 continue;
                             if (FaultMessageActive[1, i] == false)
                             {
@@ -696,9 +696,9 @@ namespace PowerStar
                         handleErrorBit(b2, i, ref button20, ref O2);
                         if ((b2 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[1, i] & (byte)0x04) != 0)
+                            if ((FaultActionFlag[1, i] & 0x04) != 0)
                                 TurnO2Off();
-                            if ((FaultActionFlag[1, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[1, i] & 0x02) == 0)
                                 continue;
                             if (FaultMessageActive[1, i] == false)
                             {
@@ -713,9 +713,9 @@ namespace PowerStar
                         handleErrorBit(b2, i, ref button19, ref O3);
                         if ((b2 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[1, i] & (byte)0x04) != 0)
+                            if ((FaultActionFlag[1, i] & 0x04) != 0)
                                 TurnO3Off();
-                            if ((FaultActionFlag[1, i] & (byte)0x02) == 0 )
+                            if ((FaultActionFlag[1, i] & 0x02) == 0 )
                                 continue;
                             if (FaultMessageActive[1, i] == false)
                             {
@@ -730,9 +730,9 @@ namespace PowerStar
                         handleErrorBit(b2, i, ref button14, ref O4);
                         if ((b2 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[1, i] & (byte)0x04) != 0)
+                            if ((FaultActionFlag[1, i] & 0x04) != 0)
                                 TurnO4Off();
-                            if ((FaultActionFlag[1, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[1, i] & 0x02) == 0)
                                 continue;
                             if (FaultMessageActive[1, i] == false)
                             {
@@ -747,9 +747,9 @@ namespace PowerStar
                         handleErrorBit(b2, i, ref button13, ref D1);
                         if ((b2 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[1, i] & (byte)0x04) != 0)
+                            if ((FaultActionFlag[1, i] & 0x04) != 0)
                                 TurnD1Off();
-                            if ((FaultActionFlag[1, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[1, i] & 0x02) == 0)
                                 continue;
                             if (FaultMessageActive[1, i] == false)
                             {
@@ -764,9 +764,9 @@ namespace PowerStar
                         handleErrorBit(b2, i, ref button12, ref D2);
                         if ((b2 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[1, i] & (byte)0x04) != 0)
+                            if ((FaultActionFlag[1, i] & 0x04) != 0)
                                 TurnD2Off();
-                            if ((FaultActionFlag[1, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[1, i] & 0x02) == 0)
                                 continue;
                             if (FaultMessageActive[1, i] == false)
                             {
@@ -781,9 +781,9 @@ namespace PowerStar
                         handleErrorBit(b2, i, ref button11, ref MP);
                         if ((b2 >> i & 0x01) == 0x01)
                         {
-                            if ((FaultActionFlag[1, i] & (byte)0x04) != 0)
+                            if ((FaultActionFlag[1, i] & 0x04) != 0)
                                 TurnMPOff();
-                            if ((FaultActionFlag[1, i] & (byte)0x02) == 0)
+                            if ((FaultActionFlag[1, i] & 0x02) == 0)
                                 continue;
                             if (FaultMessageActive[1, i] == false)
                             {

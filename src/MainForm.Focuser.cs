@@ -32,9 +32,7 @@ namespace PowerStar
             // Answering No leaves everything connected.
             if (label60.Text == ascomconnected)
             {
-                string msg = "Force Disconnect?";
-                string caption = "Ascom Driver(s) connected";
-                var result = MessageBox.Show(msg, caption, MessageBoxButtons.YesNo);
+                var result = MessageBox.Show("Force Disconnect?", "Ascom Driver(s) connected", MessageBoxButtons.YesNo);
                 if (result == DialogResult.No)
                 {
                     return;
@@ -673,17 +671,17 @@ namespace PowerStar
                 DisplayInfoForm("Goto Greater Than Max Position", "Goto Set to Max Position");
             }
 
-            byte bA = 0;
-            byte bB = 0;
-            byte bC = 0;
+            byte hi = 0;
+            byte mid = 0;
+            byte lo = 0;
             // The position is split into three bytes and the high part is sent first. The state
             // command goes last, so the device holds the full target before the goto starts.
-            seperateUInt32(gotoPos, ref bA, ref bB, ref bC);
+            seperateUInt32(gotoPos, ref hi, ref mid, ref lo);
 
-            byte[] returnArray = UsbCommand(CommandCode.SetPositionHi, bA);
+            byte[] returnArray = UsbCommand(CommandCode.SetPositionHi, hi);
             PassErrorCheck("gotoPos: SetPositionHi", returnArray[errorbyteIndex], 0);
             //set pos low    
-            returnArray = UsbCommand(CommandCode.SetPositionLow, bC, bB);
+            returnArray = UsbCommand(CommandCode.SetPositionLow, lo, mid);
             PassErrorCheck("gotoPos: SetPositionLow", returnArray[errorbyteIndex], returnArray[DataByteIndex]);
             // set goto state
             returnArray = UsbCommand(CommandCode.SetMotorState, (byte)FCState.GOTO);
@@ -699,9 +697,9 @@ namespace PowerStar
             // get motor state
             if (!MotorNotMoving()) return;
 
-            byte bA = 0;
-            byte bB = 0;
-            byte bC = 0;
+            byte hi = 0;
+            byte mid = 0;
+            byte lo = 0;
 
             if (InOut)
             {
@@ -711,9 +709,7 @@ namespace PowerStar
                 if ((int)(CurrentPosition - count) < 0)
                 {
                     count = CurrentPosition;
-                    string Line1 = "Step IN Results in Position Less Than 0";
-                    string Line2 = "Focuser Moved to 0";
-                    DisplayInfoForm(Line1, Line2);
+                    DisplayInfoForm("Step IN Results in Position Less Than 0", "Focuser Moved to 0");
                     // By the time count is logged it already holds the clamped value.
                     Logger.Error("moveInOut: CurPos - count < 0 CurrPos: {0} count: {1}", CurrentPosition, count);
                 }
@@ -727,24 +723,21 @@ namespace PowerStar
                 if ((int)(CurrentPosition + count) > ConfMaxStep)
                 {
                     count = ConfMaxStep - CurrentPosition;
-
-                    string Line1 = "Step OUT Result Greater then Max Position";
-                    string Line2 = "Focuser Moved to Max Position";
-                    DisplayInfoForm(Line1, Line2);
+                    DisplayInfoForm("Step OUT Result Greater then Max Position", "Focuser Moved to Max Position");
                     Logger.Error("moveInOut: CurPos + count > MaxStep CurrPos: {0} count: {1}  MaxStep: {2}", CurrentPosition, count, ConfMaxStep);
                 }
 
             }
 
             // set position
-            seperateUInt32(count, ref bA, ref bB, ref bC);
+            seperateUInt32(count, ref hi, ref mid, ref lo);
             // Unlike gotoPosition, the value sent here is a step count, not a target.
             byte newState = (InOut) ? (byte)FCState.IN : (byte)FCState.OUT;
             // set pos
-            byte[] returnArray = UsbCommand(CommandCode.SetPositionHi, bA);
+            byte[] returnArray = UsbCommand(CommandCode.SetPositionHi, hi);
             PassErrorCheck("moveInOut: SetPositionHi", returnArray[errorbyteIndex], 0);
             //set pos low    
-            returnArray = UsbCommand(CommandCode.SetPositionLow, bC, bB);
+            returnArray = UsbCommand(CommandCode.SetPositionLow, lo, mid);
             PassErrorCheck("moveInOut: SetPositionLow", returnArray[errorbyteIndex], returnArray[DataByteIndex]);
             // set state
             returnArray = UsbCommand(CommandCode.SetMotorState, newState);
@@ -870,26 +863,26 @@ namespace PowerStar
             if (checkBox15.Checked)
             {
                 checkBox15.Text = "ON";
-                checkBox15.BackColor = System.Drawing.Color.Green;
-                checkBox15.ForeColor = System.Drawing.Color.White;
+                checkBox15.BackColor = Color.Green;
+                checkBox15.ForeColor = Color.White;
                 // The applet's checkbox is kept in step with this one while the applet is open.
                 if (fa != null)
                 {
                     fa.checkBox15.Text = "ON";
-                    fa.checkBox15.BackColor = System.Drawing.Color.Green;
-                    fa.checkBox15.ForeColor = System.Drawing.Color.White;
+                    fa.checkBox15.BackColor = Color.Green;
+                    fa.checkBox15.ForeColor = Color.White;
                 }
             }
             else
             {
                 checkBox15.Text = "OFF";
                 checkBox15.BackColor = Color.LightGray;
-                checkBox15.ForeColor = System.Drawing.Color.Black;
+                checkBox15.ForeColor = Color.Black;
                 if (fa != null)
                 {
                     fa.checkBox15.Text = "OFF";
                     fa.checkBox15.BackColor = Color.LightGray;
-                    fa.checkBox15.ForeColor = System.Drawing.Color.Black;
+                    fa.checkBox15.ForeColor = Color.Black;
                 }
 
             }

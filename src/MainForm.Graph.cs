@@ -136,9 +136,9 @@ namespace PowerStar
         /// </summary>
         public void saveFaultAction(byte bidx, byte faultbit)
         {
-            string err = "FaultAction" + bidx.ToString("X") + faultbit.ToString("X");
-            string err1 = FaultActionFlag[bidx, faultbit].ToString("X");
-            SupportFunction.SetSetting(err, err1);
+            string key = "FaultAction" + bidx.ToString("X") + faultbit.ToString("X");
+            string value = FaultActionFlag[bidx, faultbit].ToString("X");
+            SupportFunction.SetSetting(key, value);
         }
 
         private void groupBox1_Enter(object sender, EventArgs e)
@@ -180,7 +180,7 @@ namespace PowerStar
 
                 str = SupportFunction.GetSettingValue("Motor" + idx.ToString("X") + "Backlashdir");
                 // Any stored value other than null or "0" is treated as direction 1.
-                MConfigs[idx].backlashin = (str == null || str == "0") ? (ushort)0 : (ushort)1;
+                MConfigs[idx].backlashin = (str == null || str == "0") ? 0 : 1;
                 MConfigs[idx].backlash = Convert.ToUInt16(SupportFunction.GetSettingValue("Motor" + idx.ToString("X") + "Backlash"));
                 str = SupportFunction.GetSettingValue("Motor" + idx.ToString("X") + "Polarityrev");
                 // Unset values ("0" or null) become "false" before conversion, because
@@ -479,8 +479,7 @@ namespace PowerStar
         {
             string clr = SupportFunction.GetSettingValue(name);
             if (clr == "" || clr == null || clr == "0") return;
-            Color getcolr = Color.FromName(clr);
-            chart.Series[linename].Color = getcolr;
+            chart.Series[linename].Color = Color.FromName(clr);
         }
 
         /// <summary>
@@ -577,8 +576,8 @@ namespace PowerStar
             // immediately, because the connect call that follows runs on the UI thread.
             if (button25.Text != "Disconnect")
             {
-                this.button25.BackColor = System.Drawing.Color.Yellow;
-                this.button25.ForeColor = System.Drawing.Color.Black;
+                this.button25.BackColor = Color.Yellow;
+                this.button25.ForeColor = Color.Black;
                 button25.Text = "Connecting";
                 this.button25.Refresh();
 
@@ -632,9 +631,7 @@ namespace PowerStar
         {
             // Does nothing unless connected over USB.
             if (Hardware.usb_Connected == false) return;
-            string message1 = "Press OK to update firmware, else Cancel to exit";
-            const string caption1 = "Power Star FW Update";
-            var result = MessageBox.Show(message1, caption1,
+            var result = MessageBox.Show("Press OK to update firmware, else Cancel to exit", "Power Star FW Update",
                                          MessageBoxButtons.OKCancel);
 
             if (result == DialogResult.Cancel)
@@ -646,15 +643,14 @@ namespace PowerStar
             Restartflash = true;
             ShutdownDisconnect();
             button25.Text = "Connect";
-            button25.BackColor = System.Drawing.Color.LightGray;
-            button25.ForeColor = System.Drawing.Color.Black;
+            button25.BackColor = Color.LightGray;
+            button25.ForeColor = Color.Black;
             // This pause is only 2 milliseconds.
             Thread.Sleep(2);
 
-            String appPath = "";
-            // With an empty appPath the bootloader is resolved relative to the working directory.
-            // The UI thread blocks until the bootloader exits.
-            Process p = Process.Start(new ProcessStartInfo { FileName = appPath + "HidBootLoader.exe" });
+            // The bootloader is resolved relative to the working directory. The UI thread blocks
+            // until the bootloader exits.
+            Process p = Process.Start(new ProcessStartInfo { FileName = "HidBootLoader.exe" });
             p.WaitForInputIdle();
             p.WaitForExit();
             p.Dispose();
@@ -669,9 +665,7 @@ namespace PowerStar
             {
                 return;
             }
-            string message1 = "Press OK to Disconnect and Reset Power Star, else Cancel to exit";
-            const string caption1 = "Power Star Reset";
-            var result = MessageBox.Show(message1, caption1,
+            var result = MessageBox.Show("Press OK to Disconnect and Reset Power Star, else Cancel to exit", "Power Star Reset",
                                          MessageBoxButtons.OKCancel);
 
             if (result == DialogResult.Cancel)
@@ -681,8 +675,8 @@ namespace PowerStar
             ResetPowerHub = true;
             ShutdownDisconnect();
             button25.Text = "Connect";
-            button25.BackColor = System.Drawing.Color.LightGray;
-            button25.ForeColor = System.Drawing.Color.Black;
+            button25.BackColor = Color.LightGray;
+            button25.ForeColor = Color.Black;
         }
 
 

@@ -29,7 +29,7 @@ namespace PowerStar
 			base.FormClosing += this.MainFormClosing;
 			this.myPH = new PHControl();
 			this.startTime = DateTime.Now;
-			PowerStar.MainForm.Logger.Info("MainForm Entry");
+			Logger.Info("MainForm Entry");
 			SupportFunction.SetSetting("SW Version", this.PHSoftwareVersion);
 			this.myPH.PH(this);
 			this.ConfigMainFrame();
@@ -59,16 +59,16 @@ namespace PowerStar
 		/// </summary>
 		public void getMaxStep()
 		{
-			byte[] array = Hardware.UsbCommand(PHControl.CommandCode.GetPositionHi, 1);
-			if (!this.PassErrorCheck("GetPositionHi ", array[1], array[2]))
+			byte[] reply = Hardware.UsbCommand(PHControl.CommandCode.GetPositionHi, 1);
+			if (!this.PassErrorCheck("GetPositionHi ", reply[1], reply[2]))
 			{
 				return;
 			}
 			// Assigning here resets any earlier value, so the += below adds to this read's high
 			// part only.
-			this.ConfMaxStep = (uint)array[1] << 16;
-			array = Hardware.UsbCommand(PHControl.CommandCode.GetPositionLow, 1);
-			this.ConfMaxStep += array[1] + ((uint)array[2] << 8);
+			this.ConfMaxStep = (uint)reply[1] << 16;
+			reply = Hardware.UsbCommand(PHControl.CommandCode.GetPositionLow, 1);
+			this.ConfMaxStep += reply[1] + ((uint)reply[2] << 8);
 			PHControl.maxPos = (int)this.ConfMaxStep;
 		}
 
@@ -79,52 +79,39 @@ namespace PowerStar
 		/// </summary>
 		public void TestFocuserConfig()
 		{
-			int num;
+			int motorIndex;
 			// A missing or non-numeric "FocusMotor" setting falls back to profile 0.
-			if (!int.TryParse(SupportFunction.GetSettingValue("FocusMotor"), out num))
+			if (!int.TryParse(SupportFunction.GetSettingValue("FocusMotor"), out motorIndex))
 			{
-				num = 0;
+				motorIndex = 0;
 			}
-			byte b = 0;
-			byte b2 = 0;
-			byte b3 = 0;
-			byte b4 = 0;
-			PHControl.GetMotorParams(ref b, ref b2, ref b3, ref b4);
-			PowerStar.MainForm.Logger.Debug("TestFocuserConfig: Controller              type = {0} idle = {1} drive = {2} step = {3}", new object[]
-			{
-				b,
-				b2,
-				b3,
-				b4
-			});
-			PowerStar.MainForm.Logger.Debug("TestFocuserConfig: Config Motorindex = {4} type = {0} idle = {1} drive = {2} step = {3}", new object[]
-			{
-				this.MConfigs[num].type,
-				this.MConfigs[num].idle,
-				this.MConfigs[num].drive,
-				this.MConfigs[num].step,
-				num
-			});
-			if (this.MConfigs[num].type != b)
+			byte type = 0;
+			byte idle = 0;
+			byte drive = 0;
+			byte step = 0;
+			PHControl.GetMotorParams(ref type, ref idle, ref drive, ref step);
+			Logger.Debug("TestFocuserConfig: Controller              type = {0} idle = {1} drive = {2} step = {3}", type, idle, drive, step);
+			Logger.Debug("TestFocuserConfig: Config Motorindex = {4} type = {0} idle = {1} drive = {2} step = {3}", this.MConfigs[motorIndex].type, this.MConfigs[motorIndex].idle, this.MConfigs[motorIndex].drive, this.MConfigs[motorIndex].step, motorIndex);
+			if (this.MConfigs[motorIndex].type != type)
 			{
 				this.ShowConfigOption();
 				return;
 			}
-			if (this.MConfigs[num].idle != b2)
+			if (this.MConfigs[motorIndex].idle != idle)
 			{
 				this.ShowConfigOption();
 				return;
 			}
 			// Drive current is compared only when the controller reports type 1. For other types a
 			// different drive value is not treated as a mismatch.
-			if (b == 1 && this.MConfigs[num].drive != b3)
+			if (type == 1 && this.MConfigs[motorIndex].drive != drive)
 			{
 				this.ShowConfigOption();
 				return;
 			}
 			// The controller reports step in tenths, so 18 compares equal to a stored step of 1.8.
 			// A stored step with more than one decimal place can never match.
-			if (this.MConfigs[num].step != (decimal)b4 / 10m)
+			if (this.MConfigs[motorIndex].step != step / 10m)
 			{
 				this.ShowConfigOption();
 			}
@@ -134,10 +121,7 @@ namespace PowerStar
 		{
 			this.label39.Text = "No Motor";
 			this.label87.Text = "NONE";
-			string text = "Focuser Configuration Needs To Be Updated ";
-			string caption = "Focuser Setup";
-			MessageBoxButtons buttons = MessageBoxButtons.OKCancel;
-			MessageBox.Show(text, caption, buttons);
+			MessageBox.Show("Focuser Configuration Needs To Be Updated ", "Focuser Setup", MessageBoxButtons.OKCancel);
 		}
 
 		/// <summary>
@@ -209,24 +193,24 @@ namespace PowerStar
 
 		public void GetMotornametype()
 		{
-			int num;
-			if (!int.TryParse(SupportFunction.GetSettingValue("FocusMotor"), out num))
+			int motorIndex;
+			if (!int.TryParse(SupportFunction.GetSettingValue("FocusMotor"), out motorIndex))
 			{
-				num = 0;
+				motorIndex = 0;
 			}
 			// Clamped to 0-7 to match the eight entries in MConfigs. Because of this range, the
 			// hex key digit is the same as the decimal one, e.g. index 5 reads "Motor5Name".
-			if (num < 0 || num > 7)
+			if (motorIndex < 0 || motorIndex > 7)
 			{
-				num = 0;
+				motorIndex = 0;
 			}
-			string text = SupportFunction.GetSettingValue("Motor" + num.ToString("X") + "Name");
+			string name = SupportFunction.GetSettingValue("Motor" + motorIndex.ToString("X") + "Name");
 			// A stored "0" or a missing name is shown as "--".
-			if (text == "0" || text == null)
+			if (name == "0" || name == null)
 			{
-				text = "--";
+				name = "--";
 			}
-			this.label39.Text = text;
+			this.label39.Text = name;
 			// Only the exact text "0" selects Unipolar. Any other value, including a missing
 			// setting, shows Bipolar. With no motor, label87 stays blank.
 			if (PHControl.ConfNoMotor)
@@ -234,7 +218,7 @@ namespace PowerStar
 				this.label39.Text = "No Motor";
 				this.label87.Text = "";
 			}
-			else if (((SupportFunction.GetSettingValue("Motor" + num.ToString("X") + "type") == "0") ? 0 : 1) == 0)
+			else if (SupportFunction.GetSettingValue("Motor" + motorIndex.ToString("X") + "type") == "0")
 			{
 				this.label87.Text = "Unipolar";
 			}
@@ -267,7 +251,7 @@ namespace PowerStar
 			{
 				return true;
 			}
-			PowerStar.MainForm.Logger.Error<string, byte, byte>("Error returned from Controller: {0} Byte[1]: {1:x} Byte[2]: {2:x}", cmdName, b1, b2);
+			Logger.Error("Error returned from Controller: {0} Byte[1]: {1:x} Byte[2]: {2:x}", cmdName, b1, b2);
 			return false;
 		}
 
@@ -277,7 +261,7 @@ namespace PowerStar
 		/// </summary>
 		public bool IsFormOpen(string name)
 		{
-			return Application.OpenForms.Cast<Form>().Where((Form x) => x.Name == name).FirstOrDefault<Form>() != null;
+			return Application.OpenForms.Cast<Form>().Where(x => x.Name == name).FirstOrDefault() != null;
 		}
 
 		/// <summary>
@@ -288,10 +272,7 @@ namespace PowerStar
 		{
 			if (this.VerifyAction)
 			{
-				string text = "Do you wish to power off " + name + "?";
-				string caption = "Power OFF Port";
-				MessageBoxButtons buttons = MessageBoxButtons.YesNo;
-				return MessageBox.Show(text, caption, buttons) == DialogResult.Yes;
+				return MessageBox.Show("Do you wish to power off " + name + "?", "Power OFF Port", MessageBoxButtons.YesNo) == DialogResult.Yes;
 			}
 			return true;
 		}
@@ -508,7 +489,7 @@ namespace PowerStar
 		/// <summary>
 		/// Eight motor profiles, filled from settings by ConfigMotorSelection.
 		/// </summary>
-		public MainForm.MotorConfig[] MConfigs = new MainForm.MotorConfig[8];
+		public MotorConfig[] MConfigs = new MotorConfig[8];
 
 		/// <summary>
 		/// Must stay equal to the MConfigs length.
@@ -626,7 +607,7 @@ namespace PowerStar
 
 		public int BeepType;
 
-		public MainForm.dataGraphPoint[] dataGraphPointAr;
+		public dataGraphPoint[] dataGraphPointAr;
 
 		public int readIndex;
 

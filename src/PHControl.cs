@@ -575,18 +575,17 @@ namespace PowerStar {
         public string DriverVersion {
             get {
                 Version v = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-                return String.Format(v.Major + "." + v.Minor);
+                return v.Major + "." + v.Minor;
             }
         }
         public short InterfaceVersion {
             get {
-                return Convert.ToInt16("2");
+                return 2;
             }
         }
         public string Name {
             get {
-                string name = "PowerStar";
-                return name;
+                return "PowerStar";
             }
         }
         #endregion
@@ -719,26 +718,20 @@ namespace PowerStar {
 
 
         public static byte SetBit(byte b, byte indx) {
-            // The log call assigns the new value to b. The return expression ORs the same mask
-            // again, which leaves the result unchanged.
-            Logger.Info("SetBit in = {0}, out = {1}", SupportFunction.toBinary(b), SupportFunction.toBinary(b = (byte)(b | mask[indx])));
-            return (b = (byte)(b | mask[indx]));
+            Logger.Info("SetBit in = {0}, out = {1}", SupportFunction.toBinary(b), SupportFunction.toBinary((byte)(b | mask[indx])));
+            return (byte)(b | mask[indx]);
         }
 
-        /// <summary>
-        /// As in SetBit, the logged assignment and the returned value are the same, since clearing
-        /// a bit twice changes nothing.
-        /// </summary>
         public static byte ClrBit(byte b, byte indx) {
-            Logger.Info("ClrBit in = {0}, out = {1}", SupportFunction.toBinary(b), SupportFunction.toBinary(b = (byte)(b & ~mask[indx])));
-            return (b = (byte)(b & ~mask[indx]));
+            Logger.Info("ClrBit in = {0}, out = {1}", SupportFunction.toBinary(b), SupportFunction.toBinary((byte)(b & ~mask[indx])));
+            return (byte)(b & ~mask[indx]);
         }
 
         /// <summary>
         /// indx must be 0-7, because mask holds 8 entries and anything else throws.
         /// </summary>
         public static bool isBitSet(byte b, byte indx) {
-            return (b & mask[indx]) != 0 ? true : false;
+            return (b & mask[indx]) != 0;
         }
         #endregion
 
@@ -941,8 +934,7 @@ namespace PowerStar {
         private void ReadFWProperties() {
             if (!Hardware.Connected)
                 return;
-            byte[] reply = null;
-            reply = Hardware.UsbCommand(CommandCode.GetTempCoeffEnable);
+            var reply = Hardware.UsbCommand(CommandCode.GetTempCoeffEnable);
             if (reply[1] != 0) {  // get master and sensor
                 mfrm.ConfTempCompensation = true;
                 mfrm.ConfTempCompensationSensor = (byte)(reply[1] - 1);
@@ -983,7 +975,7 @@ namespace PowerStar {
 
                 // Only enabled outputs 0-3 are read. Bits 4-7 are dew, variable and MP, which are
                 // read separately below.
-                outputbit = (PowerOutputEnable & (1 << a)) != 0 ? true : false;
+                outputbit = (PowerOutputEnable & (1 << a)) != 0;
                 Logger.Trace("ReadVoltAmps - value int: {0}     bool:  {1}", outputbit, outputbit);
                 switch (a) {
                     case 0:
@@ -1037,7 +1029,7 @@ namespace PowerStar {
                 GetPWM((byte)PWMenum.DewB, ref DewBAmps, Convert.ToInt16(mfrm.textBox40.Text));
 
 
-            outputbit = (PowerOutputEnable & (1 << (byte)OutputChannelBitNumber.MP)) != 0 ? true : false;
+            outputbit = (PowerOutputEnable & (1 << (byte)OutputChannelBitNumber.MP)) != 0;
             if (MPConfiguration == (int)MPState.DC) { // dc out set via lcd no pwm
                 if (outputbit) // first variable button bit status on
                     GetVA((byte)CommandCode.GetDCCurrent, 7, "GetDCCurrent", ref MPDCAmps, 0x80, "Multi-Purpose");
