@@ -61,11 +61,11 @@ namespace PowerStar
         private void button3_Click(object sender, EventArgs e)
         {
             int index = mainform.ConfFocusMotorIndexTemp;
-            string x = "Motor" + index.ToString("X");
-            SupportFunction.SetSetting(x + "type", type.ToString());
-            SupportFunction.SetSetting(x + "idle", idle.ToString());
-            SupportFunction.SetSetting(x + "drive", drive.ToString());
-            SupportFunction.SetSetting(x + "step", (step / 10m).ToString());
+            string prefix = "Motor" + index.ToString("X");
+            SupportFunction.SetSetting(prefix + "type", type.ToString());
+            SupportFunction.SetSetting(prefix + "idle", idle.ToString());
+            SupportFunction.SetSetting(prefix + "drive", drive.ToString());
+            SupportFunction.SetSetting(prefix + "step", (step / 10m).ToString());
             mainform.MConfigs[index].type = type;
             mainform.MConfigs[index].idle = idle;
             mainform.MConfigs[index].drive = drive;

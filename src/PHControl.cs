@@ -336,13 +336,13 @@ namespace PowerStar {
             // parseFaultActions skips null boxes.
             CheckBox empty = null;
             for (byte b = 0;b < 8;b++) {
-                // FaultMasks[0] holds the fault-action bits and FaultMasks[1] the motor-fault
-                // bits, one bit per fault index b from 0 to 7.
-                byte param1 = (byte)((mfrm.FaultMasks[0] >> b) & 0x01);// get the bit value for the action (msg,pwr off, incl stop)
-                byte param2 = (byte)((mfrm.FaultMasks[1] >> b) & 0x01);
+                // FaultMasks[0] holds the software-fault monitor bits and FaultMasks[1] the H1
+                // fault monitor bits, one bit per fault index b from 0 to 7.
+                byte softwareBit = (byte)((mfrm.FaultMasks[0] >> b) & 0x01);
+                byte h1Bit = (byte)((mfrm.FaultMasks[1] >> b) & 0x01);
                 switch (b) {
                     case 0:
-                        if (param2 == 1) {
+                        if (h1Bit == 1) {
                             mfrm.checkBox49.Checked = true;
                         } else {
                             mfrm.checkBox49.Checked = false;
@@ -352,12 +352,12 @@ namespace PowerStar {
                         parseFaultActions(1, b, ref mfrm.checkBox45, ref mfrm.checkBox46, ref empty);// 0 = fault action, 1 = motor fault action
                         break;
                     case 1:
-                        if (param1 == 1) {
+                        if (softwareBit == 1) {
                             mfrm.checkBox37.Checked = true;
                         } else {
                             mfrm.checkBox37.Checked = false;
                         }
-                        if (param2 == 1) {
+                        if (h1Bit == 1) {
                             mfrm.checkBox50.Checked = true;
                         } else {
                             mfrm.checkBox50.Checked = false;
@@ -366,12 +366,12 @@ namespace PowerStar {
                         parseFaultActions(1, b, ref mfrm.checkBox61, ref mfrm.checkBox66, ref empty); // 0 = fault action, 1 = motor fault action
                         break;
                     case 2:
-                        if (param1 == 1) {
+                        if (softwareBit == 1) {
                             mfrm.checkBox74.Checked = true;
                         } else {
                             mfrm.checkBox74.Checked = false;
                         }
-                        if (param2 == 1) {
+                        if (h1Bit == 1) {
                             mfrm.checkBox51.Checked = true;
                         } else {
                             mfrm.checkBox51.Checked = false;
@@ -380,12 +380,12 @@ namespace PowerStar {
                         parseFaultActions(1, b, ref mfrm.checkBox62, ref mfrm.checkBox67, ref empty); // 0 = fault action, 1 = motor fault action
                         break;
                     case 3:
-                        if (param1 == 1) {
+                        if (softwareBit == 1) {
                             mfrm.checkBox16.Checked = true;
                         } else {
                             mfrm.checkBox16.Checked = false;
                         }
-                        if (param2 == 1) {
+                        if (h1Bit == 1) {
                             mfrm.checkBox52.Checked = true;
                         } else {
                             mfrm.checkBox52.Checked = false;
@@ -394,12 +394,12 @@ namespace PowerStar {
                         parseFaultActions(1, b, ref mfrm.checkBox63, ref mfrm.checkBox68, ref empty); // 0 = fault action, 1 = motor fault action
                         break;
                     case 4:
-                        if (param1 == 1) {
+                        if (softwareBit == 1) {
                             mfrm.checkBox35.Checked = true;
                         } else {
                             mfrm.checkBox35.Checked = false;
                         }
-                        if (param2 == 1) {
+                        if (h1Bit == 1) {
                             mfrm.checkBox53.Checked = true;
                         } else {
                             mfrm.checkBox53.Checked = false;
@@ -408,12 +408,12 @@ namespace PowerStar {
                         parseFaultActions(1, b, ref mfrm.checkBox47, ref mfrm.checkBox48, ref empty); // 0 = fault action, 1 = motor fault action
                         break;
                     case 5:
-                        if (param1 == 1) {
+                        if (softwareBit == 1) {
                             mfrm.checkBox38.Checked = true;
                         } else {
                             mfrm.checkBox38.Checked = false;
                         }
-                        if (param2 == 1) {
+                        if (h1Bit == 1) {
                             mfrm.checkBox54.Checked = true;
                         } else {
                             mfrm.checkBox54.Checked = false;
@@ -422,12 +422,12 @@ namespace PowerStar {
                         parseFaultActions(1, b, ref mfrm.checkBox64, ref mfrm.checkBox69, ref empty); // 0 = fault action, 1 = motor fault action
                         break;
                     case 6:
-                        if (param1 == 1) {
+                        if (softwareBit == 1) {
                             mfrm.checkBox41.Checked = true;
                         } else {
                             mfrm.checkBox41.Checked = false;
                         }
-                        if (param2 == 1) {
+                        if (h1Bit == 1) {
                             mfrm.checkBox55.Checked = true;
                         } else {
                             mfrm.checkBox55.Checked = false;
@@ -436,7 +436,7 @@ namespace PowerStar {
                         parseFaultActions(1, b, ref mfrm.checkBox65, ref mfrm.checkBox70, ref empty); // 0 = fault action, 1 = motor fault action
                         break;
                     case 7:
-                        if (param1 == 1) {
+                        if (softwareBit == 1) {
                             mfrm.checkBox42.Checked = true;
                         } else {
                             mfrm.checkBox42.Checked = false;
@@ -745,29 +745,29 @@ namespace PowerStar {
             mfrm.PassErrorCheck("GetDewPower", reply[1], 0);
             // Dew power is a percentage, so values above 100 are clamped before they reach the
             // scroll bar.
-            byte empty = (reply[2] > 100) ? (byte)100 : reply[2];
-            Logger.Info("GetPHValues DEW A {0}   {1}    num {2}", reply[1], reply[2], empty.ToString());
+            byte level = (reply[2] > 100) ? (byte)100 : reply[2];
+            Logger.Info("GetPHValues DEW A {0}   {1}    num {2}", reply[1], reply[2], level.ToString());
             // A zero level leaves the button in whatever state the form already has. Only nonzero
             // levels turn it on.
-            if (empty != 0)
-                TurnDewButtonOn(ref mfrm.hScrollBar1, ref mfrm.checkBox7, ref mfrm.textBox14, empty);
+            if (level != 0)
+                TurnDewButtonOn(ref mfrm.hScrollBar1, ref mfrm.checkBox7, ref mfrm.textBox14, level);
             reply = Hardware.UsbCommand(CommandCode.GetDewPower, 0x01);
             mfrm.PassErrorCheck("GetDewPower", reply[1], 0);
-            empty = (reply[2] > 100) ? (byte)100 : reply[2];
-            Logger.Info("GetPHValues DEW B {0}   {1}    num {2}", reply[1], reply[2], empty.ToString());
-            if (empty != 0)
-                TurnDewButtonOn(ref mfrm.hScrollBar2, ref mfrm.checkBox30, ref mfrm.textBox40, empty);
+            level = (reply[2] > 100) ? (byte)100 : reply[2];
+            Logger.Info("GetPHValues DEW B {0}   {1}    num {2}", reply[1], reply[2], level.ToString());
+            if (level != 0)
+                TurnDewButtonOn(ref mfrm.hScrollBar2, ref mfrm.checkBox30, ref mfrm.textBox40, level);
 
 
             if (MPConfiguration == (int)MPState.DEW) {
 
                 reply = Hardware.UsbCommand(CommandCode.GetDewPower, 0x02);
                 mfrm.PassErrorCheck("GetDewPower", reply[1], 0);
-                empty = (reply[2] > 100) ? (byte)100 : reply[2];
+                level = (reply[2] > 100) ? (byte)100 : reply[2];
 
-                Logger.Info("GetPHValues DEW C {0}   {1}    num {2}", reply[1], reply[2], empty.ToString());
-                if (empty != 0)
-                    TurnDewButtonOn(ref mfrm.hScrollBar3, ref mfrm.checkBox29, ref mfrm.textBox16, empty);
+                Logger.Info("GetPHValues DEW C {0}   {1}    num {2}", reply[1], reply[2], level.ToString());
+                if (level != 0)
+                    TurnDewButtonOn(ref mfrm.hScrollBar3, ref mfrm.checkBox29, ref mfrm.textBox16, level);
             }
             if (MPConfiguration == (int)MPState.PWM) {
 
